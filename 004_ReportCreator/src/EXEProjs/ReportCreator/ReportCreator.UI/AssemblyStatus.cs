@@ -1,0 +1,9 @@
+namespace SOLRALOR.Q7.ReportCreator
+{
+    internal enum AssemblyStatus
+    {
+        NotLoaded,
+        Loaded,
+        LoadedNeedRecompile
+    }
+}

@@ -1,0 +1,4 @@
+namespace SOLRALOR.Q7.ReportCreator
+{
+    internal delegate void DirtyChangedDelegate(ProjectController sender);
+}

@@ -1,0 +1,9 @@
+namespace SOLRALOR.Q7.ReportCreator
+{
+    internal enum ParameterProposalMode
+    {
+        None,
+        Constants,
+        SQL
+    }
+}
