@@ -11,6 +11,7 @@ using System.Text;
 using System.Transactions;
 using System.Xml.Linq;
 using System.Xml.XPath;
+using SOLRALOR.Q7.DataLookup;
 
 
 namespace SOLRALOR.Q7.Base

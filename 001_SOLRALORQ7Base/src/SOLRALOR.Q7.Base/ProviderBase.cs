@@ -7,8 +7,6 @@ using System.Xml.Linq;
 
 namespace SOLRALOR.Q7.Base
 {
-	public delegate void TraceDelegate(object sender, TraceArgs args);
-
 	/// <summary>
 	/// Base abstract class from a Report Data Provider.
 	/// </summary>
@@ -291,7 +289,7 @@ namespace SOLRALOR.Q7.Base
 							{
 								if (proposal_lookup.Values[0] < 0)
 									throw new ArgumentException("Parameter with Name='" + par_name + "' cannot be assigned to because the provided value is not on the proposal list");
-								par.ValueObject = proposal_lookup.Keys[0];
+								par.ValueObject = proposals[proposal_lookup.Values[0]];
 							}
 						}
 						else

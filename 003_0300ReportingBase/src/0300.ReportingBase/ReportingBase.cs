@@ -141,7 +141,9 @@ namespace SOLRALOR.Q7.ReportingBase
       Variable = 2,
       WellKnown = 4,
       Rational = 8,
-      All = 0x0F
+      All = 0x0F,
+      Report = Computed,
+      Viewer = Variable
       }
 
     private Rijndael ri;
@@ -279,6 +281,20 @@ namespace SOLRALOR.Q7.ReportingBase
       }
 
     public int GetElementCount(ReportElementType ret, bool simple, out string s1, out string s2, out bool bra)
+      {
+      try
+        {
+        return GetElementCountCore(ret, simple, out s1, out s2, out bra);
+        }
+      catch (CryptographicException)   // constants that do not decrypt: no licence
+        {
+        s1 = s2 = null;
+        bra = false;
+        return -1;
+        }
+      }
+
+    private int GetElementCountCore(ReportElementType ret, bool simple, out string s1, out string s2, out bool bra)
       {
 #pragma warning disable 0219
       const string v1 = "FA7268F7057C5ECB4C375F4E422E4E4A", v2 = "6C274D9B84A67409D42F33EF3D2836DE", v3 = "78068AE8210921088D5D29CA11B114A20819A2C0F9BFDA31806F3F9725E3117B", rk = "F366E0B737372F5E9BD1733BF2024C0F", sk = "17F3B3D32E409E79E833C21E8BA95FE2", pk = "21A55887459028008BD7046FF8AED827391478D8BC1773496FCB3A5FB7DC29E579A367E29E2575E6FE91D7FA756A57E8", emt = "667BD7507C6CF869C31415192CA0864961DDFCBE940156F9F8E0B289B61792D3";

@@ -306,5 +306,9 @@ namespace SOLRALOR.Messages
         /// </summary>
         [LanguageName_ISO639_1("ji")]
         Yiddish,
+
+        // Spellings used by the callers; without the attribute, so the lookup by language code skips them
+        Unknown = None, unknown = None, en = English, English_eng = English, de = German, German_deu = German,
+        Afrikaans_afr = Afrikaans, Rhaeto = RhaetoRomanic,
     }
 }
