@@ -258,13 +258,13 @@ namespace SOLRALOR.Q7 {
       if (pconfig.DataProviders.Any(a => a.DataProvider.Any(pro => pro.Parameters != null && pro.Parameters.Items.Any(pa => pa.Proposals != null && pa.Proposals.AllowEnterOtherValue && pa.Proposals.AllowMultiSelect)))) {
         throw new ApplicationException("Not both AllowEnterOtherValue and AllowMultiSelect of a Proposals can be true");
       }
-      if (pconfig.DataProviders.Any(a => a.AssemblyType == tAssemblyType.BuiltIn && a.DataProvider.Any(pro => pro.Parameters != null && pro.Parameters.Items.OfType<tParameterString>().Any(ps => ps.Default != null && ps.Default.Length > ps.MaxInputLen)))) {
+      if (pconfig.DataProviders.Any(a => a.AssemblyType == tDataProviderAssemblyType.BuiltIn && a.DataProvider.Any(pro => pro.Parameters != null && pro.Parameters.Items.OfType<tParameterString>().Any(ps => ps.Default != null && ps.Default.Length > ps.MaxInputLen)))) {
         throw new ApplicationException("Default for string parameter is too long");
       }
-      if (pconfig.DataProviders.Any(a => a.AssemblyType == tAssemblyType.BuiltIn && a.DataProvider.Any(pro => pro.DataClasses.Class.Any(cl => cl.Properties.OfType<tClassDataProperty>().Any(dprop => dprop.Nullable && dprop.PrimaryKey))))) {
+      if (pconfig.DataProviders.Any(a => a.AssemblyType == tDataProviderAssemblyType.BuiltIn && a.DataProvider.Any(pro => pro.DataClasses.Class.Any(cl => cl.Properties.OfType<tClassDataProperty>().Any(dprop => dprop.Nullable && dprop.PrimaryKey))))) {
         throw new ApplicationException("Not both Nullable and PrimaryKey of a DataProperty can be true");
       }
-      if (pconfig.DataProviders.Any(a => a.AssemblyType == tAssemblyType.BuiltIn && a.DataProvider.Any(pro => pro.Parameters != null && pro.Parameters.Items.Select(pa => pa.Name.ToLowerInvariant()).GroupBy(n => n).Any(g => g.Count() > 1)))) {
+      if (pconfig.DataProviders.Any(a => a.AssemblyType == tDataProviderAssemblyType.BuiltIn && a.DataProvider.Any(pro => pro.Parameters != null && pro.Parameters.Items.Select(pa => pa.Name.ToLowerInvariant()).GroupBy(n => n).Any(g => g.Count() > 1)))) {
         throw new ApplicationException("Parameter names must be (case-insensitively) unique");
       }
     }
