@@ -787,7 +787,12 @@ namespace SOLRALOR.Q7.Base
 
                 dcd.CachedDbCommand = CreateAndParameterizeCommand(dcd.CommandData, use_params, dcd.CachedDbCommand, false, true);
                 TraceMessage("Start query '" + dcd.Name + "'", nestingLevel, dcd.CachedDbCommand.CommandText);
-                using (DbDataReader rdr = dcd.CachedDbCommand.ExecuteReader())
+                DataSet rows = new DataSet() { EnforceConstraints = false };   // read ahead: a client without MARS (MySql.Data) can't run the child queries while this reader is open
+                using (DbDataReader rdrDb = dcd.CachedDbCommand.ExecuteReader())
+                {
+                    rows.Load(rdrDb, LoadOption.OverwriteChanges, "Rows");
+                }
+                using (DbDataReader rdr = rows.Tables[0].CreateDataReader())
                 {
                     try
                     {

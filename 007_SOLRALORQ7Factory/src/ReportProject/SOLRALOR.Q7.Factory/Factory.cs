@@ -30,7 +30,7 @@ namespace SOLRALOR.Q7.Factory {
         }
 
         public Factory() {
-            defaultReferencedAssemblies = new string[] { "system.dll", "system.Data.dll", "ReportDataProviderBase.dll" };
+            defaultReferencedAssemblies = new string[] { "System.dll", "System.Data.dll", "ReportDataProviderBase.dll" };
         }
 
         DataClassInfo CreateDataClassDeclaration(CodeNamespace ns, tClass dc, List<DataClassInfo> dcInfos, tClassSQLColumn[] sqlColumns) {
@@ -297,13 +297,13 @@ namespace SOLRALOR.Q7.Factory {
             case tConnectionStringType.Firebird:
                 r = "FirebirdSql.Data.FirebirdClient.FbConnection";
                 if (assemblyQualifiedName) {
-                    r += ", FirebirdSql.Data.FirebirdClient, Version=2.7.7.1, Culture=neutral, PublicKeyToken=3750abcc3150b00c";
+                    r += ", FirebirdSql.Data.FirebirdClient, Version=10.3.4.0, Culture=neutral, PublicKeyToken=3750abcc3150b00c";
                 }
                 break;
             case tConnectionStringType.MySQL:
                 r = "MySql.Data.MySqlClient.MySqlConnection";
                 if (assemblyQualifiedName) {
-                    r += ", MySql.Data, Version=8.0.13.0, Culture=neutral, PublicKeyToken=c5687fc88969c44d";
+                    r += ", MySql.Data, Version=8.0.31.0, Culture=neutral, PublicKeyToken=c5687fc88969c44d";
                 }
                 break;
             default:
@@ -631,7 +631,7 @@ namespace SOLRALOR.Q7.Factory {
                     compilerParameters.ReferencedAssemblies.Add("FirebirdSql.Data.FirebirdClient.dll");
                     break;
                 case tConnectionStringType.MySQL:
-                    compilerParameters.ReferencedAssemblies.Add("mysql.data.dll");
+                    compilerParameters.ReferencedAssemblies.Add("MySql.Data.dll");
                     break;
                 }
                 foreach (var refAsm in assembly.AssemblyReferences) {
