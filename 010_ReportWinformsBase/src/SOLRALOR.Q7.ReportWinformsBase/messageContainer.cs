@@ -256,6 +256,61 @@ namespace SOLRALOR.Q7.ReportWinformsBase
                                                 {SOLRALOR.Messages.Language_ISO639_1.en, "Export" },
                                                 {SOLRALOR.Messages.Language_ISO639_1.de, "Export" }
                                             });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("MsgTrialExpired")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "The trial period has expired" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Die Testphase ist abgelaufen" }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("MsgNoValidLicense")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "No valid license found" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Keine gültige Lizenz gefunden" }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("WordLicense")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "License" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Lizenz" }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("WordLicenseCode")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "License code" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Lizenzcode" }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("MsgRequestActivation")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "Request activation..." },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Aktivierung anfordern..." }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("MsgRequestTrialExtension")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "Request trial extension..." },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Trial-Verlängerung anfordern..." }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("WordClose")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "Close" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Schließen" }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("WordCancel")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "Cancel" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Abbrechen" }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("MsgDaysRemaining")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "{0} day(s) remaining" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "{0} Tag(e) verbleiben" }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("MsgLoadingData")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "Loading data... {0} record(s)" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Lade Daten... {0} Datensätze" }
+                                            });
+            this.AddMessage(new SOLRALOR.Messages.MessageContainer.Message("MsgLicensedTo")
+                                            {
+                                                {SOLRALOR.Messages.Language_ISO639_1.en, "Licensed to: {0}" },
+                                                {SOLRALOR.Messages.Language_ISO639_1.de, "Lizenziert für: {0}" }
+                                            });
         }
 
         #endregion
@@ -415,6 +470,38 @@ namespace SOLRALOR.Q7.ReportWinformsBase
         [DebuggerNonUserCode]
         [Browsable(false)]
         public string WordExport { get { return this["WordExport"]; } }
+
+        [DebuggerNonUserCode]
+        [Browsable(false)]
+        public string MsgTrialExpired { get { return this["MsgTrialExpired"]; } }
+
+        [DebuggerNonUserCode]
+        [Browsable(false)]
+        public string MsgNoValidLicense { get { return this["MsgNoValidLicense"]; } }
+
+        [DebuggerNonUserCode]
+        [Browsable(false)]
+        public string WordLicense { get { return this["WordLicense"]; } }
+
+        [DebuggerNonUserCode]
+        [Browsable(false)]
+        public string WordLicenseCode { get { return this["WordLicenseCode"]; } }
+
+        [DebuggerNonUserCode]
+        [Browsable(false)]
+        public string MsgRequestActivation { get { return this["MsgRequestActivation"]; } }
+
+        [DebuggerNonUserCode]
+        [Browsable(false)]
+        public string MsgRequestTrialExtension { get { return this["MsgRequestTrialExtension"]; } }
+
+        [DebuggerNonUserCode]
+        [Browsable(false)]
+        public string WordClose { get { return this["WordClose"]; } }
+
+        [DebuggerNonUserCode]
+        [Browsable(false)]
+        public string WordCancel { get { return this["WordCancel"]; } }
         #endregion
 
         #region public methods
@@ -446,6 +533,24 @@ namespace SOLRALOR.Q7.ReportWinformsBase
         public string MsgEmailBodyTrialExtensionRequest(object formatParam0)
         {
             return string.Format(this["MsgEmailBodyTrialExtensionRequest"], formatParam0);
+        }
+
+        [DebuggerNonUserCode]
+        public string MsgDaysRemaining(object formatParam0)
+        {
+            return string.Format(this["MsgDaysRemaining"], formatParam0);
+        }
+
+        [DebuggerNonUserCode]
+        public string MsgLoadingData(object formatParam0)
+        {
+            return string.Format(this["MsgLoadingData"], formatParam0);
+        }
+
+        [DebuggerNonUserCode]
+        public string MsgLicensedTo(object formatParam0)
+        {
+            return string.Format(this["MsgLicensedTo"], formatParam0);
         }
         #endregion
 
