@@ -9,7 +9,6 @@ using System.Threading;
 using SOLRALOR.Q7.Base;
 using SOLRALOR.Q7.ReportWinformsBase;
 using SOLRALOR.Q7.ReportViewer.Properties;
-using SOLRALOR.Q7.ReportProject;
 using SOLRALOR.Messages;
 using Message = SOLRALOR.Messages.MessageContainer.Message;
 
@@ -534,7 +533,7 @@ namespace SOLRALOR.Q7.ReportViewer
             if (item != null)
                 return item.LanguageId;
             else
-                return tLanguage.unknown;
+                return (tLanguage)(-1); // unknown: no project language is current
         }
         IEnumerable<UIProjectConfigConnectionProfile> IUIGeneral.ProjectConfigConnectionProfiles
         {

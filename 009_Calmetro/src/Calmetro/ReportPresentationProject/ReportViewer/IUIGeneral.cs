@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using SOLRALOR.Q7.Base;
-using Project;
+using AssemblyInformation = SOLRALOR.Q7.Project.AssemblyInformation;
 
 namespace SOLRALOR.Q7.ReportViewer
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SOLRALOR.Q7.Base;
 using SOLRALOR.Q7.ReportViewer.Properties;
 using SOLRALOR.Q7.ReportWinformsBase;
-using Project;
+using AssemblyInformation = SOLRALOR.Q7.Project.AssemblyInformation;
 
 namespace SOLRALOR.Q7.ReportViewer
 {

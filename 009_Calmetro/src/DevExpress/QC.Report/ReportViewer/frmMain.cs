@@ -360,7 +360,7 @@ namespace SOLRALOR.Q7.ReportViewer
             }
 
             printableElements = new PrintableElements();
-            licd = printableElements.GetElementCount(PrintableElements.ReportElementType.Viewer, ref licee, ref appi, ref bra);
+            licd = printableElements.GetElementCount(PrintableElements.ReportElementType.Viewer, false, out licee, out appi, out bra);
 
             if (String.IsNullOrWhiteSpace(licee))
                 licee = null;
