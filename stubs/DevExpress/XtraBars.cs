@@ -94,9 +94,22 @@ namespace DevExpress.XtraBars
             menu.Clear();
             foreach (LinkPersistInfo info in links)
             {
-                if (info.BeginGroup && menu.Count > 0)
-                    menu.Add(new ToolStripSeparator());
+                if (info.BeginGroup)
+                    menu.Add(new ToolStripSeparator { Tag = info.Item });
                 menu.Add(info.Item.MenuItem);
+            }
+        }
+
+        // a group's separator shows when its item shows after another shown item
+        internal static void ShowSeparators(ToolStripItemCollection menu)
+        {
+            bool itemShown = false;
+            foreach (ToolStripItem menuItem in menu)
+            {
+                if (menuItem is ToolStripSeparator)
+                    menuItem.Available = itemShown && ((BarItem)menuItem.Tag).Visibility != BarItemVisibility.Never;
+                else if (menuItem.Available)
+                    itemShown = true;
             }
         }
     }
@@ -107,7 +120,11 @@ namespace DevExpress.XtraBars
 
     public class BarSubItem : BarItem
     {
-        public BarSubItem() { LinksPersistInfo = new LinksInfo(() => Fill(MenuItem.DropDownItems, LinksPersistInfo)); }
+        public BarSubItem()
+        {
+            LinksPersistInfo = new LinksInfo(() => Fill(MenuItem.DropDownItems, LinksPersistInfo));
+            MenuItem.DropDownOpening += (sender, e) => ShowSeparators(MenuItem.DropDownItems);
+        }
 
         public LinksInfo LinksPersistInfo { get; }
     }
