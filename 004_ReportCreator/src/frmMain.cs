@@ -510,7 +510,7 @@ namespace SOLRALOR.Q7.ReportCreator
 				projectTempDirectory = Environment.ExpandEnvironmentVariables(projectTempDirectory);
 
 			printableElements = new PrintableElements();
-			licd = printableElements.GetElementCount(PrintableElements.ReportElementType.Report, false, ref licee, ref appi, ref bra);
+			licd = printableElements.GetElementCount(PrintableElements.ReportElementType.Report, false, out licee, out appi, out bra);
 			if (string.IsNullOrWhiteSpace (licee))
 				licee = null;
 			if (string.IsNullOrWhiteSpace (appi))

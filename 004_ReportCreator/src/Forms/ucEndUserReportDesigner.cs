@@ -63,7 +63,6 @@ namespace SOLRALOR.Q7.ReportCreator
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.xrDesignPanel);
             this.Name = "ucEndUserReportDesigner";
-            this.Resize += new System.EventHandler(this.ucEndUserReportDesigner_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.xrDesignPanel)).EndInit();
             this.ResumeLayout(false);
 

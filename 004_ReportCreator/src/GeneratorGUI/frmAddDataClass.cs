@@ -26,12 +26,12 @@ namespace SOLRALOR.Q7.ReportCreator
         {
             groupControlSQLCommand.Visible = (parent != null) && !cbxCreateRoot.Checked;
             root = (parent == null) || (cbxCreateRoot.Checked && groupControlContext.Visible);
-            multiplicity = tMultiplicity.none;
-            if (cbxZeroOrMany.Checked) multiplicity = tMultiplicity.ZeroOrMany;
+            multiplicity = tMultiplicity.Item0;
+            if (cbxZeroOrMany.Checked) multiplicity = tMultiplicity.Item1;
             withSqlCommand = (root || (cbxWithSQL.Checked && groupControlSQLCommand.Visible));
             int imageIndex = 0;
             if (!withSqlCommand) imageIndex = 2;
-            if (multiplicity == tMultiplicity.none) imageIndex += 1;
+            if (multiplicity == tMultiplicity.Item0) imageIndex += 1;
             btnCreate.ImageIndex = imageIndex;
             btnCreate.Enabled = !string.IsNullOrEmpty(edName.Text.Trim());
         }

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
-using SOLRALOR.Q7.ReportDataProviderBase;
+using SOLRALOR.Q7.Base;
 
 namespace SOLRALOR.Q7.ReportCreator
 {

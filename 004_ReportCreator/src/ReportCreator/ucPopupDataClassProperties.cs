@@ -53,9 +53,9 @@ namespace SOLRALOR.Q7.ReportCreator {
 
 		private void cbMultiplicity_EditValueChanged(object sender, EventArgs e) {
 			if (cbMultiplicity.SelectedIndex == 0) {
-				uidpdc.Multiplicity = tMultiplicity.single;
+				uidpdc.Multiplicity = tMultiplicity.Item0;
 			} else {
-				uidpdc.Multiplicity = tMultiplicity.multiple;
+				uidpdc.Multiplicity = tMultiplicity.Item1;
 			}
 
 			if (invokeAfterAnyChange != null) {
@@ -86,7 +86,7 @@ namespace SOLRALOR.Q7.ReportCreator {
 			this.invokeAfterAnyChange = null;
 			this.edName.Text = uidpdc.Name;
 			this.edComment.Text = uidpdc.Comment;
-			if (uidpdc.Multiplicity == tMultiplicity.single) {
+			if (uidpdc.Multiplicity == tMultiplicity.Item0) {
 				this.cbMultiplicity.SelectedIndex = 0;
 			} else {
 				this.cbMultiplicity.SelectedIndex = 1;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SOLRALOR.Q7.MessageContainer;
+using SOLRALOR.Messages;
 using DevExpress.XtraEditors;
 using System.Runtime.InteropServices;
 using System.Data.SqlClient;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using SOLRALOR.Q7.ReportWinformsBase;
-using ProviderFactory;
+using SOLRALOR.Q7.Factory;
 using SOLRALOR.Q7.Base;
 
 namespace SOLRALOR.Q7.ReportCreator

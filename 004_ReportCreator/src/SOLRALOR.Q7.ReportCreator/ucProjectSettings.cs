@@ -244,7 +244,7 @@ namespace SOLRALOR.Q7.ReportCreator
 
         private void btnProjectConfigConnectionStringsAdd_Click(object sender, EventArgs e)
         {
-            this.uiGeneral.ProjectConfigConnectionStringAddNew(null, tConnectionStringType.MicrosoftSqlServer);
+            this.uiGeneral.ProjectConfigConnectionStringAddNew(null, tConnectionStringType.SqlClient);
             this.gcProjectConfigConnectionStrings.RefreshDataSource();
             this.gvProjectConfigConnectionStrings.MoveLast();
         }
@@ -291,11 +291,11 @@ namespace SOLRALOR.Q7.ReportCreator
                     this.gvProjectConfigConnectionStringValues.MoveLast();
                     if (this.gvProjectConfigConnectionStringValues.GetFocusedRow() is UIProjectConfigConnectionStringValue pcsv)
                     {
-                        if (pccs.Type == tConnectionStringType.MicrosoftSqlServer)
+                        if (pccs.Type == tConnectionStringType.SqlClient)
                         {
                             pcsv.Value = "Integrated Security=True;MultipleActiveResultSets=True";
                         }
-                        else if (pccs.Type == tConnectionStringType.OracleClient)
+                        else if (pccs.Type == tConnectionStringType.Devart)
                         {
                             pcsv.Value = "Direct=True";
                         }
@@ -401,16 +401,16 @@ namespace SOLRALOR.Q7.ReportCreator
 
                 switch (connString.Type)
                 {
-                    case tConnectionStringType.MicrosoftSqlServer:
+                    case tConnectionStringType.SqlClient:
                         dbConStr = new SqlConnectionStringBuilder(connVal.Value);
                         break;
-                    case tConnectionStringType.OracleClient:
+                    case tConnectionStringType.Devart:
                         dbConStr = new OracleConnectionStringBuilder(connVal.Value);
                         break;
-                    case tConnectionStringType.FirebirdSqlClient:
+                    case tConnectionStringType.Firebird:
                         dbConStr = new FbConnectionStringBuilder(connVal.Value);
                         break;
-                    case tConnectionStringType.MySqlClient:
+                    case tConnectionStringType.MySQL:
                         dbConStr = new MySqlConnectionStringBuilder(connVal.Value ?? string.Empty);
                         break;
                 }

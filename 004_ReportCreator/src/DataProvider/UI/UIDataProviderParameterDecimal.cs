@@ -18,8 +18,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Design;
-using ReportProject;
-using ReportDataProviderBase;
+using SOLRALOR.Q7;
+using SOLRALOR.Q7.Base;
 
 namespace SOLRALOR.Q7.ReportCreator
 {

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SOLRALOR.Q7.ReportProject;
-using SOLRALOR.Q7.MessageContainer;
+using SOLRALOR.Q7;
+using SOLRALOR.Messages;
 using System.Xml.Serialization;
-using SOLRALOR.Q7.ReportDataProvider;
+using SOLRALOR.Q7.Base;
 using System.Diagnostics.CodeAnalysis;
-using SOLRALOR.Q7.ReportProject.Utils;
+using SOLRALOR.Q7.Factory;
 using System.Data;
 using System.Data.Common;
 using System.CodeDom;
@@ -260,7 +260,7 @@ namespace SOLRALOR.Q7.ReportCreator
             {
                 throw new ArgumentException("Root data class must have a sql command");
             }
-            uiAssemblyBase.controller.VerifyNamingPattern(name);
+            uiAssemblyBase.controller.VerifyNamingPattern(name, false);
             if(EnumRootUIDataProviderDataClasses(true).Any(uidpdc => uidpdc.Name == name) || (parent != null && parent.EnumPropertyNames().Any(n => n.Equals(name))))
             {
                 throw new ArgumentException(uiAssemblyBase.controller.messages.MsgAddingDuplicateKeyNotAllowed);

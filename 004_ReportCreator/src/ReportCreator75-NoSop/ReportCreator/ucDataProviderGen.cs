@@ -15,14 +15,13 @@ using DevExpress.XtraGrid.Views.Bands;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Macros.Q7.Report;
-using SOLRALOR.Q7.ReportBase;
+using SOLRALOR.Q7;
+using ScintillaNET;
 
 namespace SOLRALOR.Q7.ReportCreator
 {
    public partial class ucDataProviderGen : SOLRALOR.Q7.ReportWinformsBase.ucBase
    {
-      internal UIDataProviderGen UIDataProviderGen { get { return uiDataProviderGen; } }
       private IUIGeneral uiGeneral;
       private UIDataProviderGen uiDataProviderGen;
       private string lblEscapeSequenceOrigText;
@@ -252,14 +251,14 @@ namespace SOLRALOR.Q7.ReportCreator
       {
          if (uidpdc.HasSqlCommand)
          {
-            if (uidpdc.Multiplicity == tMultiplicity.ONE)
+            if (uidpdc.Multiplicity == tMultiplicity.Item0)
                return 0;
             else
                return 1;
          }
          else
          {
-            if (uidpdc.Multiplicity == tMultiplicity.ONE)
+            if (uidpdc.Multiplicity == tMultiplicity.Item0)
                return 2;
             else
                return 3;

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using SOLRALOR.Q7.EmdWizard.DataProviders;
-using SOLRALOR.Q7.EmdWizard.Exceptions;
-using SOLRALOR.Q7.EmdWizard.ReportArchive;
+using SOLRALOR.Q7.Base;
+using SOLRALOR.Messages;
+using SOLRALOR.Q7;
 
 namespace SOLRALOR.Q7.ReportCreator
 {

@@ -86,10 +86,10 @@ namespace SOLRALOR.Q7.ReportCreator
             
             switch (projectConfigConnectionString.Type)
             {
-                case tConnectionStringType.MSSQLServer:
-                case tConnectionStringType.OLEDB:
+                case tConnectionStringType.SqlClient:
+                case tConnectionStringType.Devart:
                     return "@";
-                case tConnectionStringType.MySql:
+                case tConnectionStringType.MySQL:
                     return ":";
                 case tConnectionStringType.Firebird:
                     return "?";
@@ -104,10 +104,10 @@ namespace SOLRALOR.Q7.ReportCreator
 
             switch (projectConfigConnectionString.Type)
             {
-                case tConnectionStringType.MSSQLServer:
+                case tConnectionStringType.SqlClient:
                     return MARSSupported.Optional;
-                case tConnectionStringType.OLEDB:
-                case tConnectionStringType.MySql:
+                case tConnectionStringType.Devart:
+                case tConnectionStringType.MySQL:
                     return MARSSupported.Yes;
                 case tConnectionStringType.Firebird:
                     return MARSSupported.No;
@@ -122,11 +122,11 @@ namespace SOLRALOR.Q7.ReportCreator
 
             switch (projectConfigConnectionString.Type)
             {
-                case tConnectionStringType.MSSQLServer:
-                case tConnectionStringType.OLEDB:
+                case tConnectionStringType.SqlClient:
+                case tConnectionStringType.Devart:
                 case tConnectionStringType.Firebird:
                     return false;
-                case tConnectionStringType.MySql:
+                case tConnectionStringType.MySQL:
                     return true;
                 default:
                     throw new ArgumentException("Unexpected tConnectionStringType value");

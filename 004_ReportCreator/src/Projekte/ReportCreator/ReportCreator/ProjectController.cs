@@ -158,7 +158,7 @@ namespace SOLRALOR.Q7.ReportCreator
 			}
 			foreach (var c in uiProjectConfigConnectionStrings.SelectMany(uics => uics.Values, (uics, uicsv) => new {uics, uicsv}).Where(c => c.uicsv.LanguageSpecificId == removed_language_id).Select(c => new {c.uics, c.uicsv}).ToList())
 			{
-				c.uics.ProjectConfigConnectionStringValueRemove(c.uicsv);
+				c.uics.ProjectConfigConnectionStringValueRemove(c.uicsv, null);
 			}
 
 			// remove deleted language-type from title and set first one to actual/default language if language was deleted
@@ -362,7 +362,7 @@ namespace SOLRALOR.Q7.ReportCreator
 					foreach (var x in uiProjectConfigConnectionStrings.SelectMany(uics => uics.Values, (uics, uicsv) => new { uics, uicsv })
 																		.Where(c => c.uicsv.Profile == uiconnp.Name)
 																		.Select(c => new { c.uics, c.uicsv }).ToList()) {
-						x.uics.ProjectConfigConnectionStringValueRemove(x.uicsv);
+						x.uics.ProjectConfigConnectionStringValueRemove(x.uicsv, null);
 					}
 				}
 				ProjectConfig.ConnectionProfiles = ProjectConfig.ConnectionProfiles.Where(connp => connp.Name != uiconnp.Name).ToArray();
@@ -442,7 +442,7 @@ namespace SOLRALOR.Q7.ReportCreator
 			if (result)
 			{
 				foreach (UIProjectConfigConnectionStringValue uicsv in uics.Values.ToList()) { 
-					uics.ProjectConfigConnectionStringValueRemove(uicsv);
+					uics.ProjectConfigConnectionStringValueRemove(uicsv, null);
 				}
 				ProjectConfig.ConnectionStrings = ProjectConfig.ConnectionStrings.Where(cs => cs.Name != uics.Name).ToArray();
 				uiProjectConfigConnectionStrings.Remove(uics);

@@ -47,7 +47,7 @@ namespace SOLRALOR.Q7.ReportCreator
                     }
                     else
                     {
-                        this.projectConfigConnectionStringValue.LanguageSpecific = tLanguage.NotSet;
+                        this.projectConfigConnectionStringValue.LanguageSpecific = default(tLanguage);
                         this.projectConfigConnectionStringValue.LanguageSpecificSpecified = false;
                     }
                     this.controller.SetDirty(true);

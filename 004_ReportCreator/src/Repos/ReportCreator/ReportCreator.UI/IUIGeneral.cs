@@ -1,14 +1,12 @@
 namespace SOLRALOR.Q7.ReportCreator
 {
     using SOLRALOR.Q7.Base;
-    using SOLRALOR.Q7.ReportBase;
+    using SOLRALOR.Q7;
     using System.Collections.Generic;
 
     internal interface IUIGeneral
     {
         bool AssemblyCanMove(UIAssemblyBase uiAssemblyBase, bool up);
-        UIAssemblyCust AssemblyCustAddNew(string internalName, string importAssemblyPath, string comment);
-        void AssemblyCustRemove(UIAssemblyCust uiAssemblyCust);
         UIAssemblyGen AssemblyGenAddNew(string internalAndAssemblyName, string connectionStringName, string comment);
         void AssemblyGenRemove(UIAssemblyGen uiAssemblyGen);
         bool AssemblyMove(UIAssemblyBase uiAssemblyBase, bool up);

@@ -111,7 +111,7 @@ namespace SOLRALOR.Q7.ReportCreator
                     MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    focusedUIDataProviderClassWithSql.RemoveRowFromComputedPropertiesTable(dr);
+                    focusedUIDataProviderClass.RemoveRowFromComputedPropertiesTable(dr);
                 }
             }
         }

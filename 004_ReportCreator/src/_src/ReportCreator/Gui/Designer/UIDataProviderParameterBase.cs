@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using SOLRALOR.Q7.ReportCreator.Controls;
+using SOLRALOR.Q7.ReportWinformsBase;
 using DevExpress.XtraBars;
 using System.Windows.Forms;
 using DevExpress.XtraSplashScreen;
@@ -120,7 +120,7 @@ namespace SOLRALOR.Q7.ReportCreator
             dt.Columns.Add("LanguageName", typeof(string));
             dt.Columns.Add("Title", typeof(string));
             dt.Columns.Add("Hint", typeof(string));
-            foreach (UIProjectConfigLanguage lang in uiAssemblyGen.controller.ProjectConfigLanguages)
+            foreach (UIProjectConfigLanguage lang in ((IUIGeneral)uiAssemblyGen.controller).ProjectConfigLanguages)
             {
                 DataRow dr = dt.NewRow();
                 dr[0] = lang.LanguageId.ToString();

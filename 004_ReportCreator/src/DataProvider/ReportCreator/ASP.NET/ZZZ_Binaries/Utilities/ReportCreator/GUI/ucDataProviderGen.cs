@@ -9,32 +9,32 @@ using System.Windows.Forms;
 
 using SOLRALOR.Q7.ReportWinformsBase;
 
-using SOLRALOR.Data.Database.Schema;
-using SOLRALOR.Q7.ReportCreator.DataStructures.Generic;
-using SOLRALOR.Q7.ReportCreator.DataStructures;
-using SOLRALOR.Q7.ReportCreator.Utils;
-using SOLRALOR.Q7.ReportCreator.Engine;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
-using SOLRALOR.Q7.ReportCreator.GUI;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using ScintillaNET;
-using SOLRALOR.Q7.ReportCreator.DataStructures.Generic.Proposals;
+using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraTreeList.Nodes;
-using SOLRALOR.Q7.ReportCreator.Engine.Exceptions;
-using SOLRALOR.Data;
-using SOLRALOR.Data.Database.Command;
+using DevExpress.XtraEditors;
+using System.Drawing;
+using System.Windows.Forms;
 using DevExpress.Utils.Menu;
-using ReportWinformsBase.WaitForm;
-using ReportProject.Utils;
+using SOLRALOR.Q7.ReportWinformsBase;
+using System.ComponentModel;
 using DevExpress.XtraTab;
-using SOLRALOR.ETS21;
-using SOLRALOR.Q7.ReportCreator.Utils.Report;
-using SOLRALOR.Q7.SharedBase.User;
-using SOLRALOR.Data.Database;
+using DevExpress.Utils;
+using DevExpress.XtraTab;
+using ScintillaNET;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace SOLRALOR.Q7.ReportCreator
 {

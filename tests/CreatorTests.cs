@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using SOLRALOR.Q7.ReportCreator;
+using SOLRALOR.Q7.ReportWinformsBase;
+using Xunit;
+
+// Shares the viewer test's collection, so the two never run at once: both close the frmLic they find in Application.OpenForms.
+[Collection("Test collection for ViewerTests")]
+public class CreatorTests
+{
+    [Fact]
+    public void MainWindowStartsLockedBehindTheLicenceDialog()
+    {
+        var main = new frmMain(null, false);
+        T Field<T>(string name) => (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+        bool licenceShown = false;
+        string[] lockedItemsStillShown = null;
+        bool linksShown = true;
+        Exception error = null;
+        ThreadExceptionEventHandler onError = (s, e) => error = e.Exception;
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            var lic = Application.OpenForms.OfType<frmLic>().FirstOrDefault(f => f.Visible);
+            if (lic != null)
+            {
+                licenceShown = true;
+                lic.Close();
+            }
+            else if (licenceShown && main.Visible)
+            {
+                timer.Dispose();
+                lockedItemsStillShown = new[] { "miNew", "miOpen", "miClose", "miSave", "miSaveAs", "miApplicationSettings", "miLogging", "miFirstSteps" }
+                    .Where(n => Field<BarItem>(n).Enabled || Field<BarItem>(n).Visibility != BarItemVisibility.Never).ToArray();
+                linksShown = Field<LinkLabel>("linkLabelOpenDemoProjects").Visible || Field<LinkLabel>("linkLabelReadFirstSteps").Visible;
+                main.Close();
+            }
+        };
+        Application.ThreadException += onError;
+        try
+        {
+            timer.Start();
+            Application.Run(main);
+        }
+        finally
+        {
+            Application.ThreadException -= onError;
+        }
+
+        Assert.Null(error);
+        Assert.True(licenceShown);
+        Assert.Empty(lockedItemsStillShown);
+        Assert.False(linksShown);
+    }
+}
