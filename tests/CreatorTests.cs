@@ -8,8 +8,6 @@ using SOLRALOR.Q7.ReportCreator;
 using SOLRALOR.Q7.ReportWinformsBase;
 using Xunit;
 
-// Shares the viewer test's collection, so the two never run at once: both close the frmLic they find in Application.OpenForms.
-[Collection("Test collection for ViewerTests")]
 public class CreatorTests
 {
     [Fact]

@@ -288,7 +288,8 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             TextBox.ReadOnly |= Properties.TextEditStyle != TextEditStyles.Standard;
-            TextBox.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
+            // a popup editor without its text editor still shows the picked value (read-only)
+            TextBox.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor || this is PopupBaseEdit;
             foreach (Button old in Controls.OfType<Button>().ToArray())
                 old.Dispose();
             foreach (EditorButton button in GetButtons().Where(b => b.Visible))
@@ -387,7 +388,10 @@ namespace DevExpress.XtraEditors
         {
             Properties.RaiseCloseUp(this, e);
             if (e.AcceptValue)
-                EditValue = e.Value;
+            {
+                SetEditValueFromEditor(e.Value);
+                ShowEditValue();
+            }
         }
 
         internal override EditorButton[] GetButtons()
@@ -964,74 +968,74 @@ namespace DevExpress.XtraEditors
 
     public delegate void GroupCaptionCustomDrawEventHandler(object sender, GroupCaptionCustomDrawEventArgs e);
 
-    // Panel1 and Panel2 are panels filling the split container's panels; Horizontal puts them side by side.
-    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    // Panel1 and Panel2 are its children (callers reach it as a panel's Parent), parted by a WinForms Splitter;
+    // Horizontal puts them side by side, the fixed panel keeps its size (SplitterPosition) when the control is resized.
+    public class SplitContainerControl : Control, ISupportInitialize
     {
-        int splitterPosition = -1;
+        readonly Splitter splitter = new Splitter();
+        int splitterPosition = 100;
+        bool horizontal = true;
         SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
         SplitPanelVisibility panelVisibility;
 
         public SplitContainerControl()
         {
-            Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill, Parent = base.Panel1 };
-            Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill, Parent = base.Panel2 };
-            SplitterMoved += (sender, e) => splitterPosition = fixedPanel == SplitFixedPanel.Panel2 ? Extent - SplitterDistance - SplitterWidth : SplitterDistance;
+            Panel1 = new SplitGroupPanel();
+            Panel2 = new SplitGroupPanel();
+            Controls.AddRange(new Control[] { Panel2, splitter, Panel1 });
+            splitter.SplitterMoved += (sender, e) => splitterPosition = horizontal ? FixedOne.Width : FixedOne.Height;
+            Arrange();
         }
 
-        public new SplitGroupPanel Panel1 { get; }
-        public new SplitGroupPanel Panel2 { get; }
+        public SplitGroupPanel Panel1 { get; }
+        public SplitGroupPanel Panel2 { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         public bool Horizontal
         {
-            get { return Orientation == Orientation.Vertical; }
-            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; ApplySplitterPosition(); }
+            get { return horizontal; }
+            set { horizontal = value; Arrange(); }
         }
 
-        public new SplitFixedPanel FixedPanel
+        public SplitFixedPanel FixedPanel
         {
             get { return fixedPanel; }
-            set
-            {
-                fixedPanel = value;
-                base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1
-                    : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None;
-            }
+            set { fixedPanel = value; Arrange(); }
         }
 
         public SplitPanelVisibility PanelVisibility
         {
             get { return panelVisibility; }
-            set
-            {
-                panelVisibility = value;
-                Panel2Collapsed = value == SplitPanelVisibility.Panel1;
-                Panel1Collapsed = value == SplitPanelVisibility.Panel2;
-            }
+            set { panelVisibility = value; Arrange(); }
         }
 
         // The size of the fixed panel (Panel1 unless FixedPanel is Panel2).
         public int SplitterPosition
         {
             get { return splitterPosition; }
-            set { splitterPosition = value; ApplySplitterPosition(); }
+            set { splitterPosition = value; Arrange(); }
         }
 
-        int Extent => Orientation == Orientation.Vertical ? Width : Height;
+        SplitGroupPanel FixedOne => fixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
 
-        void ApplySplitterPosition()
+        // docking goes from the back: the fixed panel at its side, then the splitter, the other panel fills the rest
+        void Arrange()
         {
-            if (splitterPosition < 0)
-                return;
-            int distance = fixedPanel == SplitFixedPanel.Panel2 ? Extent - splitterPosition - SplitterWidth : splitterPosition;
-            if (distance >= Panel1MinSize && distance <= Extent - Panel2MinSize - SplitterWidth)
-                SplitterDistance = distance;
-        }
-
-        protected override void OnSizeChanged(EventArgs e)
-        {
-            base.OnSizeChanged(e);
-            ApplySplitterPosition();
+            SplitGroupPanel fixedOne = FixedOne, other = fixedOne == Panel1 ? Panel2 : Panel1;
+            bool both = panelVisibility == SplitPanelVisibility.Both;
+            Panel1.Visible = panelVisibility != SplitPanelVisibility.Panel2;
+            Panel2.Visible = panelVisibility != SplitPanelVisibility.Panel1;
+            splitter.Visible = both;
+            splitter.Dock = horizontal ? (fixedOne == Panel2 ? DockStyle.Right : DockStyle.Left) : (fixedOne == Panel2 ? DockStyle.Bottom : DockStyle.Top);
+            fixedOne.Dock = both ? splitter.Dock : DockStyle.Fill;
+            if (horizontal)
+                fixedOne.Width = splitterPosition;
+            else
+                fixedOne.Height = splitterPosition;
+            other.Dock = DockStyle.Fill;
+            Controls.SetChildIndex(other, 0);
+            Controls.SetChildIndex(splitter, 1);
+            Controls.SetChildIndex(fixedOne, 2);
         }
 
         void ISupportInitialize.BeginInit()

@@ -347,7 +347,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list is IBindingList oldList)
                 oldList.ListChanged -= List_ListChanged;
             list = DataHelper.GetList(dataSource);
-            fields = list == null ? null : ListBindingHelper.GetListItemProperties(list);
+            fields = list == null ? null : DataHelper.GetItemProperties(list);
             if (list is IBindingList newList)
                 newList.ListChanged += List_ListChanged;
             if (Columns.Count == 0 && list != null)

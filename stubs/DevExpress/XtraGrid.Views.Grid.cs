@@ -30,10 +30,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
+            // a right click on a row's cell shows the row menu, on a column's header the column menu (Mono raises no CellMouseClick there)
             Grid.CellMouseClick += (sender, e) =>
             {
-                if (e.Button == MouseButtons.Right)
+                if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
                     ShowMenu(e.RowIndex, e.ColumnIndex);
+            };
+            Grid.ColumnHeaderMouseClick += (sender, e) =>
+            {
+                if (e.Button == MouseButtons.Right)
+                    ShowMenu(-1, e.ColumnIndex);
             };
             Grid.CellPainting += Grid_CellPainting;
             Grid.HandleCreated += (sender, e) =>

@@ -241,10 +241,17 @@ namespace DevExpress.XtraGrid
             return null;
         }
 
+        // the properties of a typed list's item type (Mono's ListBindingHelper takes the first row's type, which rows of other subclasses lack)
+        public static PropertyDescriptorCollection GetItemProperties(IList list)
+        {
+            Type type = list is ITypedList ? null : list.GetType().GetProperty("Item", new[] { typeof(int) })?.PropertyType;
+            return type == null || type == typeof(object) ? ListBindingHelper.GetListItemProperties(list) : TypeDescriptor.GetProperties(type);
+        }
+
         // the fields a list's rows show; lists inside a row are details, not fields
         public static IEnumerable<PropertyDescriptor> GetFields(IList list)
         {
-            return ListBindingHelper.GetListItemProperties(list).Cast<PropertyDescriptor>()
+            return GetItemProperties(list).Cast<PropertyDescriptor>()
                 .Where(p => p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType));
         }
 

@@ -47,7 +47,17 @@ namespace SOLRALOR.Q7.ReportCreator
             try
             {
                 string errorMessages;
-                bool ok = uiAssemblyGen.Recompile(out errorMessages);
+                bool ok;
+                try
+                {
+                    ok = uiAssemblyGen.Recompile(out errorMessages);
+                }
+                catch (Exception ex) when (ex is ArgumentException || ex is ApplicationException)
+                {
+                    // the factory refuses to generate (e.g. no data classes yet): shown like the compiler's messages
+                    ok = false;
+                    errorMessages = ex.Message;
+                }
                 compiled = true;
                 btnCancel.Enabled = false;
                 edMessages.Text = ok ? messages.WordOK : errorMessages;

@@ -84,6 +84,7 @@ namespace SOLRALOR.Q7.ReportCreator
             if (dr["LanguageID"].ToString() == currentLanguageId)
             {
                 if (uiReportBase is UIReportRepx) parentUserControl.GroupBoxCaption = uiGeneral.Messages.MsgReportRepx(dr["Title"]);
+                else if (uiReportBase is UIReportPivotGrid) parentUserControl.GroupBoxCaption = uiGeneral.Messages.MsgReportPivotGrid(dr["Title"]);
                 else parentUserControl.GroupBoxCaption = uiGeneral.Messages.MsgReportGrid(dr["Title"]);
                 MainFormFunctions.UpdateMenu();
             }

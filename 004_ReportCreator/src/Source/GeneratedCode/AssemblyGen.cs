@@ -88,11 +88,9 @@ namespace SOLRALOR.Q7.ReportCreator
             {
                 case tConnectionStringType.SqlClient:
                 case tConnectionStringType.Devart:
-                    return "@";
                 case tConnectionStringType.MySQL:
-                    return ":";
                 case tConnectionStringType.Firebird:
-                    return "?";
+                    return "@";
                 default:
                     throw new ArgumentException("Unexpected tConnectionStringType value");
             }

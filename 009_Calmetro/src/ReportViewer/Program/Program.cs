@@ -64,7 +64,7 @@ ReportViewer.exe [{0}=<culture name>] [{1}=<culture name>] [{2}] [{3}] [{4}] [{5
 				}
 			}
 
-			string projectPathAndFileName = args.FirstOrDefault(s => !s.StartsWith(@"/"));
+			string projectPathAndFileName = args.FirstOrDefault(s => !s.StartsWith(@"/") || File.Exists(s));
 
 			bool fixedUICulture = args.Any(s => s.Equals(CMDLINE_FIXEDUICULTURE, StringComparison.InvariantCultureIgnoreCase));
 			bool fixedCulture = args.Any(s => s.Equals(CMDLINE_FIXEDCULTURE, StringComparison.InvariantCultureIgnoreCase));
