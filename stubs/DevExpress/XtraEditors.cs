@@ -153,8 +153,8 @@ namespace DevExpress.XtraEditors
             Controls.Add(control);
         }
 
-        // Called when the user changed the value in the hosted editor.
-        internal void SetEditValueFromEditor(object value)
+        // Called when the user changed the value in the hosted editor (shown: the editor shows it already, e.g. typed text).
+        internal void SetEditValueFromEditor(object value, bool shown = true)
         {
             var e = new ChangingEventArgs(value);
             EditValueChanging?.Invoke(this, e);
@@ -163,7 +163,7 @@ namespace DevExpress.XtraEditors
                 ShowEditValue();
                 return;
             }
-            fromEditor = true;
+            fromEditor = shown;
             try
             {
                 EditValue = value;
@@ -388,10 +388,7 @@ namespace DevExpress.XtraEditors
         {
             Properties.RaiseCloseUp(this, e);
             if (e.AcceptValue)
-            {
-                SetEditValueFromEditor(e.Value);
-                ShowEditValue();
-            }
+                SetEditValueFromEditor(e.Value, false);
         }
 
         internal override EditorButton[] GetButtons()

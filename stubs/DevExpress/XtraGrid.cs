@@ -368,7 +368,12 @@ namespace DevExpress.XtraGrid
                 return false;
             newEdit.Bounds = bounds;
             newEdit.EditValue = value is DBNull ? null : value;
-            newEdit.Leave += (sender, e) => Close(true);
+            // a closed editor that had the focus leaves it when the next one opens: that must not close the next one
+            newEdit.Leave += (sender, e) =>
+            {
+                if (edit == newEdit)
+                    Close(true);
+            };
             foreach (Control control in newEdit.Controls)
                 control.KeyDown += (sender, e) =>
                 {
