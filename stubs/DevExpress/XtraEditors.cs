@@ -970,6 +970,7 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : Control, ISupportInitialize
     {
         readonly Splitter splitter = new Splitter();
+        bool initializing;
         int splitterPosition = 100;
         bool horizontal = true;
         SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
@@ -1035,12 +1036,28 @@ namespace DevExpress.XtraEditors
             Controls.SetChildIndex(fixedOne, 2);
         }
 
+        // While the designer builds the panels' contents, their docked children keep the designed sizes (which anchored
+        // controls inside measure from), until the container has its own size (its first layout).
         void ISupportInitialize.BeginInit()
         {
+            initializing = true;
+            Panel1.SuspendLayout();
+            Panel2.SuspendLayout();
         }
 
         void ISupportInitialize.EndInit()
         {
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (initializing)
+            {
+                initializing = false;
+                Panel1.ResumeLayout();
+                Panel2.ResumeLayout();
+            }
         }
     }
 

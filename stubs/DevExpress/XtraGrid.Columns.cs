@@ -8,11 +8,12 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Columns
 {
+    // A column the designer made is shown once its VisibleIndex is set; the view's filled columns are shown.
     public class GridColumn
     {
         private string caption;
         private string fieldName;
-        private bool visible = true;
+        private bool visible;
         private int width;
         private RepositoryItem columnEdit;
 
@@ -49,6 +50,12 @@ namespace DevExpress.XtraGrid.Columns
         {
             get { return visible; }
             set { visible = value; Changed(); }
+        }
+
+        public int VisibleIndex
+        {
+            get { return visible ? 0 : -1; }
+            set { Visible = value >= 0; }
         }
 
         public int Width

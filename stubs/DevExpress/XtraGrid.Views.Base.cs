@@ -364,6 +364,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     GridColumn column = CreateColumn();
                     column.FieldName = field.Name;
+                    column.Visible = true;
                     Columns.Add(column);
                     added.Add(column);
                 }
