@@ -177,11 +177,16 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
     static void InMessageBox(string button) => InDialog<Form>(box => All<Button>(box).Single(b => b.Text == button).PerformClick(), f => f.GetType().Name == "MessageBoxForm");
 
     // the user types the path into the next file dialog and presses its button ("Save", "Open")
-    static void InFileDialog(string path, string button) => InDialog<Form>(dialog =>
+    static void InFileDialog(string path, string button)
     {
-        All<ComboBox>(dialog).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-        Click(dialog, button);
-    }, f => f.GetType().Name == "DialogForm");
+        // Mono's file dialog first opens the desktop folder, and stops at a message box where there is none
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        InDialog<Form>(dialog =>
+        {
+            All<ComboBox>(dialog).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Click(dialog, button);
+        }, f => f.GetType().Name == "DialogForm");
+    }
 
     // the user types YES into the important warning and performs
     static void Confirm() => InDialog<frmImportantWarning>(d =>

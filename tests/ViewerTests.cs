@@ -71,11 +71,16 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
     static void InMessageBox(Action<Form> act) => InDialog(act, f => f.GetType().Name == "MessageBoxForm");
 
     // the user types the path into the next file dialog and saves
-    static void SaveAs(string path) => InDialog<Form>(dialog =>
+    static void SaveAs(string path)
     {
-        All<ComboBox>(dialog).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-        All<Button>(dialog).Single(b => b.Text == "Save").PerformClick();
-    }, f => f.GetType().Name == "DialogForm");
+        // Mono's file dialog first opens the desktop folder, and stops at a message box where there is none
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        InDialog<Form>(dialog =>
+        {
+            All<ComboBox>(dialog).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            All<Button>(dialog).Single(b => b.Text == "Save").PerformClick();
+        }, f => f.GetType().Name == "DialogForm");
+    }
 
     // Starts the program's main window (start), closes the licence dialog as a user does and runs the script on the shown window.
     static void Run(Action start, Action<frmMain> script, Action<frmMain> whileLicenceShown = null)
