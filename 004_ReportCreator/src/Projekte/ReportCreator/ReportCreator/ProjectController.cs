@@ -510,6 +510,41 @@ namespace SOLRALOR.Q7.ReportCreator
 			uiAssemblyBases.Remove(uiAssemblyGen);
 			SetDirty();
 		}
+
+		UIAssemblyCust IUIGeneral.AssemblyCustAddNew(string internalName, string importAssemblyPath, string comment)
+		{
+			VerifyNamingPattern(internalName, true);
+			if (ProjectConfig.DataProviders.Any(dp => dp.InternalName.Equals(internalName, StringComparison.InvariantCultureIgnoreCase))) {
+				throw new ArgumentException(messages.MsgNameMustBeUnique);
+			}
+			var projectConfigDataProviderAssembly = new ProjectConfigDataProviderAssembly()
+			{
+				InternalName = internalName,
+				AssemblyName = Path.GetFileName(importAssemblyPath),
+				AssemblyType = tDataProviderAssemblyType.BuiltIn,
+				Comment = comment
+			};
+			projectConfigDataProviderAssembly.AvoidNullReferences();
+			this.ProjectConfig.DataProviders = ProjectConfig.DataProviders.Concat(new[] { projectConfigDataProviderAssembly }).ToArray();
+
+			var assemblyInformation = new AssemblyInformation(projectConfigDataProviderAssembly, TempProjectDirectory, "DataProviders", true);
+			assemblyInformation.EnsureAssemblyDirectoryExists();
+			File.Copy(importAssemblyPath, assemblyInformation.AssemblyPath);
+			this.assemblyInfo.Add(projectConfigDataProviderAssembly, assemblyInformation);
+
+			var uiAssemblyCust = new UIAssemblyCust(this, projectConfigDataProviderAssembly);
+			uiAssemblyBases.Add(uiAssemblyCust);
+			SetDirty();
+			return uiAssemblyCust;
+		}
+
+		void IUIGeneral.AssemblyCustRemove(UIAssemblyCust uiAssemblyCust)
+		{
+			if (uiAssemblyCust.IsInUse()) throw new InvalidOperationException("Assembly is in use");
+			this.ProjectConfig.DataProviders = ProjectConfig.DataProviders.Where(dp => dp != uiAssemblyCust.projectConfigDataProviderAssembly).ToArray();
+			uiAssemblyBases.Remove(uiAssemblyCust);
+			SetDirty();
+		}
 	
 		bool IUIGeneral.AssemblyCanMove(UIAssemblyBase uiAssemblyBase, bool up)
 		{

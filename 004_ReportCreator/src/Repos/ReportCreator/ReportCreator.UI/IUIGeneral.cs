@@ -7,6 +7,8 @@ namespace SOLRALOR.Q7.ReportCreator
     internal interface IUIGeneral
     {
         bool AssemblyCanMove(UIAssemblyBase uiAssemblyBase, bool up);
+        UIAssemblyCust AssemblyCustAddNew(string internalName, string importAssemblyPath, string comment);
+        void AssemblyCustRemove(UIAssemblyCust uiAssemblyCust);
         UIAssemblyGen AssemblyGenAddNew(string internalAndAssemblyName, string connectionStringName, string comment);
         void AssemblyGenRemove(UIAssemblyGen uiAssemblyGen);
         bool AssemblyMove(UIAssemblyBase uiAssemblyBase, bool up);
