@@ -391,7 +391,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     Type type = FieldType(column);
                     DataGridViewColumn shown;
                     if (column.ColumnEdit is RepositoryItemCheckEdit || (column.ColumnEdit == null && type == typeof(bool)))
-                        shown = new DataGridViewCheckBoxColumn();
+                        shown = new DataGridViewCheckBoxColumn { ReadOnly = true };   // the view toggles it (Mono's cell would commit its own toggle too)
                     else if (column.ColumnEdit is RepositoryItemPictureEdit)
                         shown = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } };
                     else
