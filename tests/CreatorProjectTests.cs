@@ -13,7 +13,7 @@ using SOLRALOR.Q7.ReportCreator;
 using SOLRALOR.Q7.ReportCreator.Dialogs;
 using SOLRALOR.Q7.ReportWinformsBase;
 using Xunit;
-using static Creator;
+using static Driver;
 
 // the creator's project jobs as a user drives them in the real frmMain behind the licence dialog: the project menu (new, open, save, close, exit),
 // the current language and connection profile, application settings, logging, about, help, first steps and the last exception

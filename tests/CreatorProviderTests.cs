@@ -28,7 +28,7 @@ using SOLRALOR.Q7.ReportCreator;
 using SOLRALOR.Q7.ReportCreator.Dialogs;
 using SOLRALOR.Q7.ReportWinformsBase;
 using Xunit;
-using static Creator;
+using static Driver;
 
 // The data provider jobs of the ReportCreator as a user drives them: the real frmMain behind the licence dialog, a new project (made
 // where the licence check would let the New menu go on) with a connection string and a data source, then the nav bar, its menus,

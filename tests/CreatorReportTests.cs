@@ -26,14 +26,12 @@ using SOLRALOR.Q7.ReportCreator;
 using SOLRALOR.Q7.ReportCreator.Dialogs;
 using SOLRALOR.Q7.ReportWinformsBase;
 using Xunit;
+using static Driver;
 
 // A project with a MariaDB and a Firebird data source and one report group (a data grid, a pivot grid and a layout report), written as
 // the creator's SaveProjectToStream writes one; the tests open it where the licence check would let the Open menu go on.
 public sealed class CreatorReportProject : IDisposable
 {
-    public const string Maria = "Server=127.0.0.1;Port=3306;Database=q7test;Uid=q7test;Pwd=q7test";
-    public const string Fire = "DataSource=localhost;Database=/var/lib/firebird/3.0/data/q7test.fdb;User=Q7TEST;Password=q7test;Pooling=false";
-
     const string Config = @"<ProjectConfig Version='1' xmlns='urn:CalmetroProj_V1'>
 <Languages><Language Id='en' ProjectTitle='Report tests' /><Language Id='de' ProjectTitle='Berichtstests' /></Languages>
 <ConnectionProfiles><ConnectionProfile Name='Default' /></ConnectionProfiles>
@@ -84,57 +82,20 @@ public sealed class CreatorReportProject : IDisposable
         TempDirectory = Path.Combine(Dir, "temp");
         ProjectFile = Path.Combine(Dir, "reports.q7x");
         Directory.CreateDirectory(Path.Combine(Dir, "Reports"));
-        Execute(Maria, "DROP TABLE Q7R_SHOP", "CREATE TABLE Q7R_SHOP (ID INT NOT NULL PRIMARY KEY, GRP INT NOT NULL, NAME VARCHAR(20), AMOUNT DECIMAL(10,2) NOT NULL)",
+        Execute(Maria, true, "DROP TABLE Q7R_SHOP");
+        Execute(Maria, false, "CREATE TABLE Q7R_SHOP (ID INT NOT NULL PRIMARY KEY, GRP INT NOT NULL, NAME VARCHAR(20), AMOUNT DECIMAL(10,2) NOT NULL)",
             "INSERT INTO Q7R_SHOP VALUES (1, 1, 'Alpha', 10.50)", "INSERT INTO Q7R_SHOP VALUES (2, 1, 'Beta', 20)", "INSERT INTO Q7R_SHOP VALUES (3, 2, 'Gamma', 5)");
-        Execute(Fire, "DROP TABLE Q7R_SALE", "CREATE TABLE Q7R_SALE (SHOP INTEGER NOT NULL, POS INTEGER NOT NULL, AMOUNT DECIMAL(10,2) NOT NULL)",
+        Execute(Fire, true, "DROP TABLE Q7R_SALE");
+        Execute(Fire, false, "CREATE TABLE Q7R_SALE (SHOP INTEGER NOT NULL, POS INTEGER NOT NULL, AMOUNT DECIMAL(10,2) NOT NULL)",
             "INSERT INTO Q7R_SALE VALUES (1, 1, 10.50)", "INSERT INTO Q7R_SALE VALUES (1, 2, 20)", "INSERT INTO Q7R_SALE VALUES (2, 1, 7)");
         File.WriteAllText(Path.Combine(Dir, "ProjectConfig.xml"), string.Format(Config, Maria, Fire));
-        using (var project = Project.LoadProject(Path.Combine(Dir, "ProjectConfig.xml"), Dir, Project.LoadMode.FromUnpackedProject))
-        using (var zip = new ZipFile())
-        using (var config = new MemoryStream())
-        {
-            foreach (var dpa in project.ProjectConfig.DataProviders)
-            {
-                var ai = project.GetAssemblyInformation(dpa);
-                ai.EnsureAssemblyDirectoryExists();
-                var results = new Factory().GenerateProviderAssembly(project, dpa, ai.AssemblyDirectory);
-                Assert.False(results.Errors.HasErrors, string.Join("\n", results.Errors.Cast<CompilerError>()));
-                zip.AddDirectory(ai.AssemblyDirectory, ai.RelativeAssemblyDirectoryBase);
-            }
-            project.WriteProjectConfig(project.ProjectConfig, config);
-            config.Position = 0;
-            zip.AddEntry("ProjectConfig.xml", config);
-            zip.AddDirectory(Path.Combine(Dir, "Reports"), "Reports");
-            zip.Save(ProjectFile);
-        }
-    }
-
-    public static DbConnection Connect(string connectionString)
-    {
-        var db = (DbConnection)Activator.CreateInstance(Type.GetType(Factory.GetDbConnectionTypeName(
-            connectionString == Maria ? tConnectionStringType.MySQL : tConnectionStringType.Firebird, true), true));
-        db.ConnectionString = connectionString;
-        db.Open();
-        return db;
-    }
-
-    // runs the commands; a first DROP may fail
-    public static void Execute(string connectionString, params string[] commands)
-    {
-        using (var db = Connect(connectionString))
-            foreach (var sql in commands)
-                using (var cmd = db.CreateCommand())
-                {
-                    cmd.CommandText = sql;
-                    try { cmd.ExecuteNonQuery(); }
-                    catch (DbException) when (sql.StartsWith("DROP")) { }
-                }
+        Pack(Dir, ProjectFile);
     }
 
     public void Dispose()
     {
-        Execute(Maria, "DROP TABLE Q7R_SHOP");
-        Execute(Fire, "DROP TABLE Q7R_SALE");
+        Execute(Maria, true, "DROP TABLE Q7R_SHOP");
+        Execute(Fire, true, "DROP TABLE Q7R_SALE");
         Directory.Delete(Dir, true);
     }
 }
@@ -142,7 +103,6 @@ public sealed class CreatorReportProject : IDisposable
 // The creator's report jobs as a user drives them in the real frmMain, behind the licence dialog (see CreatorTests).
 public class CreatorReportTests : IClassFixture<CreatorReportProject>
 {
-    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
     readonly CreatorReportProject project;
 
     public CreatorReportTests(CreatorReportProject project)
@@ -150,43 +110,7 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
         this.project = project;
     }
 
-    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
-    static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
-
-    static void Raise(Control control, string method, EventArgs e) => control.GetType().GetMethod(method, Any, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-
-    static IEnumerable<T> All<T>(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => All<Control>(c).Prepend(c)).OfType<T>();
-
     static void Click(Control parent, string text) => All<Button>(parent).Single(b => b.Text == text && b.Visible).PerformClick();
-
-    // does what a user does in the next modal dialog of type T
-    static void InDialog<T>(Action<T> act, Func<T, bool> match = null) where T : Form
-    {
-        var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
-            if (form == null) return;
-            timer.Dispose();
-            act(form);
-        };
-        timer.Start();
-    }
-
-    static void InMessageBox(string button) => InDialog<Form>(box => All<Button>(box).Single(b => b.Text == button).PerformClick(), f => f.GetType().Name == "MessageBoxForm");
-
-    // the user types the path into the next file dialog and presses its button ("Save", "Open")
-    static void InFileDialog(string path, string button)
-    {
-        // Mono's file dialog first opens the desktop folder, and stops at a message box where there is none
-        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
-        InDialog<Form>(dialog =>
-        {
-            All<ComboBox>(dialog).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            Click(dialog, button);
-        }, f => f.GetType().Name == "DialogForm");
-    }
 
     // the user types YES into the important warning and performs
     static void Confirm() => InDialog<frmImportantWarning>(d =>
@@ -196,53 +120,11 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
     });
 
     // starts the real main window, closes the licence dialog as a user does, opens the project and runs the script
-    void Run(Action<frmMain> script)
+    void Run(Action<frmMain> script) => Driver.Run(main =>
     {
-        Exception error = null;
-        bool licenceShown = false;
-        var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            var main = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
-            var lic = Application.OpenForms.OfType<frmLic>().FirstOrDefault(f => f.Visible);
-            if (lic != null)
-            {
-                licenceShown = true;
-                lic.Close();
-            }
-            else if (licenceShown && main != null && main.Visible)
-            {
-                timer.Dispose();
-                try
-                {
-                    Open(main, project.ProjectFile);
-                    script(main);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                var controller = Field<object>(main, "controller");
-                if (controller != null)
-                    Call(controller, "SetDirty", false);
-                main.Close();
-            }
-        };
-        ThreadExceptionEventHandler onError = (s, e) => error = error ?? e.Exception;
-        Application.ThreadException += onError;
-        try
-        {
-            timer.Start();
-            Application.Run(new frmMain(null, false));
-        }
-        finally
-        {
-            Application.ThreadException -= onError;
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-        }
-        if (error != null)
-            ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
-    }
+        Open(main, project.ProjectFile);
+        script(main);
+    });
 
     // what miOpen_ItemClick does after its file dialog, with the temp directory frmMain_Load reads from the settings
     void Open(frmMain main, string file)
@@ -261,8 +143,6 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
     static NavBarItemLink Link(frmMain main, string group, string caption) => Group(main, group).ItemLinks.Cast<NavBarItemLink>().Single(l => l.Caption == caption);
 
     static string[] Links(frmMain main, string group) => Group(main, group).ItemLinks.Cast<NavBarItemLink>().Skip(1).Select(l => l.Caption).ToArray();
-
-    static ucBase Page(frmMain main) => (ucBase)typeof(frmMain).GetProperty("CurrentUserControl", Any).GetValue(main);
 
     // a left click on the nav bar's link
     static ucBase Open(frmMain main, string group, string caption)
@@ -319,49 +199,6 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
 
     static T Data<T>(ucBase page) => All<T>(Field<XtraTabPage>(page, "tpData")).Single();
 
-    static string Hint(ucBase page) => Field<Label>(page, "lblHint").Text;
-
-    static object Cell(GridView view, int row, string field) => view.GetRowCellValue(row, view.Columns.ColumnByFieldName(field));
-
-    // the menu the view builds for a right click on the column header, the item at the path clicked
-    static void GridMenu(GridView view, int column, params string[] path)
-    {
-        List<DXMenuItem> items = null;
-        DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler take = (s, e) => { items = e.Menu.Items.Cast<DXMenuItem>().ToList(); e.Menu.Items.Clear(); };
-        view.PopupMenuShowing += take;
-        var grid = (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
-        var cell = grid.GetCellDisplayRectangle(column, -1, false);
-        Raise(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
-        view.PopupMenuShowing -= take;
-        ClickMenu(items, path);
-    }
-
-    // the menu of a right click on the pivot grid's header area
-    static void PivotMenu(PivotGridControl pivotGrid, params string[] path)
-    {
-        List<DXMenuItem> items = null;
-        DevExpress.XtraPivotGrid.PopupMenuShowingEventHandler take = (s, e) => { items = e.Menu.Items.Cast<DXMenuItem>().ToList(); e.Menu.Items.Clear(); };
-        pivotGrid.PopupMenuShowing += take;
-        var grid = (DataGridView)typeof(PivotGridControl).GetField("grid", Any).GetValue(pivotGrid);
-        Raise(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, grid.Width - 2, grid.Height - 2, 0));
-        pivotGrid.PopupMenuShowing -= take;
-        ClickMenu(items, path);
-    }
-
-    static void ClickMenu(List<DXMenuItem> items, string[] path)
-    {
-        var create = typeof(DXMenuItem).GetMethod("CreateToolStripItem", Any);
-        var level = items.Select(i => (ToolStripMenuItem)create.Invoke(i, null)).ToList();
-        ToolStripMenuItem item = null;
-        foreach (var caption in path)
-        {
-            item = level.Single(i => i.Text == caption);
-            level = item.DropDownItems.OfType<ToolStripMenuItem>().ToList();
-        }
-        item.PerformClick();
-        Application.DoEvents();
-    }
-
     [Fact]
     public void ReportGroupsAndReportsAreAddedSetMovedAndRemoved()
     {
@@ -411,7 +248,7 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
             Raise(Field<CheckEdit>(settings, "cbxSaveParameterValues"), "OnValidated", EventArgs.Empty);
             var provider = Field<LookUpEdit>(settings, "luDataProviderClass");
             provider.EditValue = ((IEnumerable)provider.Properties.DataSource).Cast<object>().Last();
-            InMessageBox("OK");
+            Answer("OK");
             Raise(provider, "OnValidated", EventArgs.Empty);
             Field<TextEdit>(settings, "edLimitAccessToUserRoles").Text = "Managers";
             Raise(Field<TextEdit>(settings, "edLimitAccessToUserRoles"), "OnValidated", EventArgs.Empty);
@@ -449,7 +286,7 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
 
             // Query Data shows its progress and may be cancelled: the shops are locked while the user cancels
             string progress = null;
-            using (var locker = CreatorReportProject.Connect(CreatorReportProject.Maria))
+            using (var locker = Connect(Maria))
             using (var cmd = locker.CreateCommand())
             {
                 cmd.CommandText = "LOCK TABLES Q7R_SHOP WRITE";
@@ -479,34 +316,34 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
                 Field<TextEdit>(d, "edTitle").Text = "Our shops";
                 d.Close();
             });
-            GridMenu(view, 0, "Customize Title...");
+            GridMenu(view, 0, -1, "Customize Title...");
             InDialog<frmCustomizeCells>(d =>
             {
                 All<Control>(d).Single(c => c.Name == "edCaption").Text = "Shop name";
                 ((IButtonControl)d.AcceptButton).PerformClick();
             });
-            GridMenu(view, 1, "Customize Cells...");
-            GridMenu(view, 0, "Show/Hide Footer Panel");
+            GridMenu(view, 1, -1, "Customize Cells...");
+            GridMenu(view, 0, -1, "Show/Hide Footer Panel");
             Assert.Equal(("Our shops", "Shop name", true), (grid.Parent.Text, view.Columns.ColumnByFieldName("Name").Caption, view.OptionsView.ShowFooter));
             InFileDialog(text, "Save");
-            GridMenu(view, 0, "Export", "Text File");
+            GridMenu(view, 0, -1, "Export", "Text File");
             Assert.Equal(new[] { "Id\tShop name\tAmount", "1\tAlpha\t10.50", "2\tBeta\t20.00" }, File.ReadAllLines(text));
-            GridMenu(view, 0, "Export", "Text to Clipboard");
+            GridMenu(view, 0, -1, "Export", "Text to Clipboard");
             Assert.Equal(File.ReadAllText(text), Clipboard.GetText());
-            CreatorReportProject.Execute(CreatorReportProject.Maria, "UPDATE Q7R_SHOP SET NAME = 'Alpine' WHERE ID = 1");
+            Execute(Maria, false, "UPDATE Q7R_SHOP SET NAME = 'Alpine' WHERE ID = 1");
             try
             {
-                GridMenu(view, 0, "Refresh Data");
+                GridMenu(view, 0, -1, "Refresh Data");
             }
             finally
             {
-                CreatorReportProject.Execute(CreatorReportProject.Maria, "UPDATE Q7R_SHOP SET NAME = 'Alpha' WHERE ID = 1");
+                Execute(Maria, false, "UPDATE Q7R_SHOP SET NAME = 'Alpha' WHERE ID = 1");
             }
             Assert.Equal("Alpine", Cell(view, 0, "Name"));
 
             // the customization made permanent, language neutral and for the current language; the layout list copies and removes them
-            GridMenu(view, 0, "Make Customization permanent", "Language-neutral (not present)");
-            GridMenu(view, 0, "Make Customization permanent", "For current language (en, not present)");
+            GridMenu(view, 0, -1, "Make Customization permanent", "Language-neutral (not present)");
+            GridMenu(view, 0, -1, "Make Customization permanent", "For current language (en, not present)");
             var report = Config(main).Reports[0].Items[0];
             Assert.Equal(new[] { "Shop Grid Layout  Our shops", "Shop Grid Layout en Our shops" },
                 report.Configuration.Select(c => c.Key + " " + c.UsageHint + " " + (c.LanguageSpecified ? c.Language.ToString() : "") + " " + c.Title));
@@ -515,13 +352,13 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
             {
                 var list = All<DataGridView>(d).Single();
                 listed = list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ":" + r.Cells[3].Value).ToArray();
-                InMessageBox("OK");
+                Answer("OK");
                 Click(d, "Copy");
                 list.CurrentCell = list.Rows[2].Cells[0];
-                InMessageBox("Yes");
+                Answer("Yes");
                 Click(d, "Remove");
                 list.CurrentCell = list.Rows[0].Cells[0];
-                InMessageBox("Yes");
+                Answer("Yes");
                 Click(d, "Remove");
                 d.Close();
             });
@@ -589,7 +426,7 @@ public class CreatorReportTests : IClassFixture<CreatorReportProject>
                 click("Export");
                 click("Add");
                 files.FocusedRowHandle = 2;
-                InMessageBox("Yes");
+                Answer("Yes");
                 click("Remove");
                 d.Close();
             });

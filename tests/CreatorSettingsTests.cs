@@ -16,7 +16,7 @@ using SOLRALOR.Q7.ReportCreator;
 using SOLRALOR.Q7.ReportCreator.Dialogs;
 using SOLRALOR.Q7.ReportWinformsBase;
 using Xunit;
-using static Creator;
+using static Driver;
 
 // The project settings page (nav item "Project Settings") as a user drives it: languages, connection profiles, connection strings
 // with their values and the connection string editor, notes.

@@ -7,7 +7,7 @@ using SOLRALOR.Q7;
 using SOLRALOR.Q7.ReportCreator;
 using SOLRALOR.Q7.ReportCreator.Dialogs;
 using Xunit;
-using static Creator;
+using static Driver;
 
 // The data source jobs of the ReportCreator as a user drives them: add (nav item), its settings page, recreate (compile),
 // move and remove from the data source's menu. Compiled against MariaDB (MySQL).

@@ -8,6 +8,7 @@ using System.Linq;
 using SOLRALOR.Q7;
 using SOLRALOR.Q7.Factory;
 using Xunit;
+using static Driver;
 
 public class FactoryTests
 {
@@ -61,19 +62,9 @@ public class FactoryTests
         "INSERT INTO Q7F_SHOP VALUES (1, 1, 'Alpha', 1)", "INSERT INTO Q7F_SHOP VALUES (2, 1, 'Beta', 2)", "INSERT INTO Q7F_SHOP VALUES (3, 2, 'Gamma', 1)",
         "INSERT INTO Q7F_SALE VALUES (1, 1, 10.50)", "INSERT INTO Q7F_SALE VALUES (1, 2, 20)", "INSERT INTO Q7F_SALE VALUES (3, 1, 5.25)" };
 
-    static void Execute(DbConnection db, string sql, bool ignoreError = false)
-    {
-        using (var cmd = db.CreateCommand())
-        {
-            cmd.CommandText = sql;
-            try { cmd.ExecuteNonQuery(); }
-            catch (DbException) when (ignoreError) { }
-        }
-    }
-
     [Theory]
-    [InlineData(tConnectionStringType.MySQL, "Server=127.0.0.1;Port=3306;Database=q7test;Uid=q7test;Pwd=q7test")]
-    [InlineData(tConnectionStringType.Firebird, "DataSource=localhost;Database=/var/lib/firebird/3.0/data/q7test.fdb;User=Q7TEST;Password=q7test;Pooling=false")]
+    [InlineData(tConnectionStringType.MySQL, Maria)]
+    [InlineData(tConnectionStringType.Firebird, Fire)]
     public void GeneratedProviderServesParametersValidationAndDataTree(tConnectionStringType type, string connectionString)
     {
         // As the programs do: the compiler finds ReportDataProviderBase.dll and the DB client in the current directory.

@@ -22,12 +22,12 @@ using SOLRALOR.Q7;
 using SOLRALOR.Q7.ReportViewer;
 using SOLRALOR.Q7.ReportWinformsBase;
 using Xunit;
+using static Driver;
 
 // The viewer's jobs as a user drives them: the real frmMain behind the licence dialog, a project saved as the ReportCreator saves
 // one (ViewerTestProject) opened where the licence check would let the Open menu go on, then the nav bar, pages and menus clicked.
 public class ViewerTests : IClassFixture<ViewerTestProject>
 {
-    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
     readonly ViewerTestProject project;
 
     public ViewerTests(ViewerTestProject project)
@@ -35,52 +35,10 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
         this.project = project;
     }
 
-    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
-    static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
-
-    static void Raise(Control control, string method, EventArgs e) => control.GetType().GetMethod(method, Any, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-
-    static IEnumerable<T> All<T>(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => All<Control>(c).Prepend(c)).OfType<T>();
-
     static System.Configuration.ApplicationSettingsBase Settings =>
         (System.Configuration.ApplicationSettingsBase)typeof(frmMain).Assembly.GetType("SOLRALOR.Q7.ReportViewer.Properties.Settings").GetProperty("Default").GetValue(null);
 
-    // does what a user does in the next modal dialog of type T shown by this test's thread
-    static void InDialog<T>(Action<T> act, Func<T, bool> match = null) where T : Form
-    {
-        var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !f.InvokeRequired && (match == null || match(f)));
-            if (form == null) return;
-            timer.Dispose();
-            try
-            {
-                act(form);
-            }
-            catch
-            {
-                form.Close();
-                throw;
-            }
-        };
-        timer.Start();
-    }
-
     static void InMessageBox(Action<Form> act) => InDialog(act, f => f.GetType().Name == "MessageBoxForm");
-
-    // the user types the path into the next file dialog and saves
-    static void SaveAs(string path)
-    {
-        // Mono's file dialog first opens the desktop folder, and stops at a message box where there is none
-        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
-        InDialog<Form>(dialog =>
-        {
-            All<ComboBox>(dialog).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            All<Button>(dialog).Single(b => b.Text == "Save").PerformClick();
-        }, f => f.GetType().Name == "DialogForm");
-    }
 
     // Starts the program's main window (start), closes the licence dialog as a user does and runs the script on the shown window.
     static void Run(Action start, Action<frmMain> script, Action<frmMain> whileLicenceShown = null)
@@ -185,58 +143,6 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
         var tabs = Field<XtraTabControl>(page, "tcMain");
         tabs.SelectedTabPage = Field<XtraTabPage>(page, "tpParameters");
         Field<SimpleButton>(page, button).PerformClick();
-        Application.DoEvents();
-    }
-
-    static object Cell(GridView view, int row, string field) => view.GetRowCellValue(row, view.Columns.ColumnByFieldName(field));
-
-    static string Hint(ucBase page) => Field<Label>(page, "lblHint").Text;
-
-    // a right click on the cell (row -1: the column header); the menu the view builds is taken before it pops up and the item at the
-    // path clicked as the popup's item would be
-    static void GridMenu(GridView view, int column, int row, params string[] path)
-    {
-        List<DXMenuItem> items = null;
-        DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler take = (s, e) =>
-        {
-            items = e.Menu.Items.Cast<DXMenuItem>().ToList();
-            e.Menu.Items.Clear();
-        };
-        view.PopupMenuShowing += take;
-        var grid = (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
-        var cell = grid.GetCellDisplayRectangle(column, row, false);
-        Raise(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
-        view.PopupMenuShowing -= take;
-        ClickMenu(items, path);
-    }
-
-    // a right click on the pivot grid's header area, its menu taken and clicked as GridMenu does
-    static void PivotMenu(PivotGridControl pivotGrid, params string[] path)
-    {
-        List<DXMenuItem> items = null;
-        DevExpress.XtraPivotGrid.PopupMenuShowingEventHandler take = (s, e) =>
-        {
-            items = e.Menu.Items.Cast<DXMenuItem>().ToList();
-            e.Menu.Items.Clear();
-        };
-        pivotGrid.PopupMenuShowing += take;
-        var grid = (DataGridView)typeof(PivotGridControl).GetField("grid", Any).GetValue(pivotGrid);
-        Raise(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, grid.Width - 2, grid.Height - 2, 0));
-        pivotGrid.PopupMenuShowing -= take;
-        ClickMenu(items, path);
-    }
-
-    static void ClickMenu(List<DXMenuItem> items, string[] path)
-    {
-        var create = typeof(DXMenuItem).GetMethod("CreateToolStripItem", Any);
-        var level = items.Select(i => (ToolStripMenuItem)create.Invoke(i, null)).ToList();
-        ToolStripMenuItem item = null;
-        foreach (var caption in path)
-        {
-            item = level.Single(i => i.Text == caption);
-            level = item.DropDownItems.OfType<ToolStripMenuItem>().ToList();
-        }
-        item.PerformClick();
         Application.DoEvents();
     }
 
@@ -394,9 +300,9 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
 
             // Query Data shows its progress and may be cancelled: the sales are locked while the user cancels
             string progress = null;
-            using (var locker = ViewerTestProject.Connect(ViewerTestProject.Maria))
+            using (var locker = Connect(Maria))
             {
-                ViewerTestProject.Execute(locker, "LOCK TABLES Q7V_SALE WRITE");
+                Execute(locker, "LOCK TABLES Q7V_SALE WRITE");
                 InDialog<frmProvideReportDataWithProgress>(dialog =>
                 {
                     try
@@ -406,7 +312,7 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
                     }
                     finally
                     {
-                        ViewerTestProject.Execute(locker, "UNLOCK TABLES");
+                        Execute(locker, "UNLOCK TABLES");
                     }
                 });
                 Query(page);
@@ -463,10 +369,10 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
 
             // the layout saved by the creator gives the title, captions, order and hidden columns
             Assert.Equal("Our shops", grid.Parent.Text);
-            SaveAs(text);
+            InFileDialog(text, "Save");
             GridMenu(view, 0, -1, "Export", "Text File");
             Assert.Equal(new[] { "Shop name\tNo\tAmount", "Alpha\t1\t100.50" }, File.ReadLines(text).Take(2));
-            SaveAs(csv);
+            InFileDialog(csv, "Save");
             GridMenu(view, 0, -1, "Export", "CSV File");
             Assert.Equal(new[] { "Shop name,No,Amount", "Alps,2,100.50" }, File.ReadLines(csv).Where((l, i) => i != 1).Take(2));
             GridMenu(view, 0, -1, "Export", "Text to Clipboard");
@@ -489,14 +395,14 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
             GridMenu(view, 0, -1, "Show/Hide Footer Panel");
             Assert.True(view.OptionsView.ShowFooter);
 
-            ViewerTestProject.Execute(ViewerTestProject.Maria, false, "UPDATE Q7V_SHOP SET NAME = 'Alpine' WHERE ID = 1");
+            Execute(Maria, false, "UPDATE Q7V_SHOP SET NAME = 'Alpine' WHERE ID = 1");
             try
             {
                 GridMenu(view, 0, -1, "Refresh Data");
             }
             finally
             {
-                ViewerTestProject.Execute(ViewerTestProject.Maria, false, "UPDATE Q7V_SHOP SET NAME = 'Alpha' WHERE ID = 1");
+                Execute(Maria, false, "UPDATE Q7V_SHOP SET NAME = 'Alpha' WHERE ID = 1");
             }
             Assert.Equal(9, view.RowCount);
             Assert.Equal("Alpine", Cell(view, 0, "Name"));
