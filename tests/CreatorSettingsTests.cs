@@ -103,9 +103,11 @@ public class CreatorSettingsTests
         ClickCell(languages, 1, "IsCurrent");
         Assert.Equal("False,True", Text(languages, "IsCurrent"));
         Assert.Equal("en/en", Thread.CurrentThread.CurrentUICulture.Name + "/" + Thread.CurrentThread.CurrentCulture.Name);
+        Assert.Equal("&Project", Field<DevExpress.XtraBars.BarItem>(main, "miProject").Caption);
         typeof(frmMain).GetField("fixedCulture", Any).SetValue(main, true);
         ClickCell(languages, 0, "IsCurrent");
         Assert.Equal("de/en", Thread.CurrentThread.CurrentUICulture.Name + "/" + Thread.CurrentThread.CurrentCulture.Name);
+        Assert.Equal("&Projekt", Field<DevExpress.XtraBars.BarItem>(main, "miProject").Caption);
 
         // removing asks first; the current one removed, the first left becomes current; the last one stays
         string asked = null;

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -13,7 +14,9 @@ public class CreatorTests
     [Fact]
     public void MainWindowStartsLockedBehindTheLicenceDialog()
     {
-        var main = new frmMain(null, false);
+        // started as from a shell, with an absolute project path (the licence check decides whether it is opened)
+        string projectFile = Path.GetTempFileName(), startPath = null, directory = Environment.CurrentDirectory;
+        frmMain main = null;
         T Field<T>(string name) => (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
         bool licenceShown = false;
         string[] lockedItemsStillShown = null;
@@ -23,6 +26,7 @@ public class CreatorTests
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
+            main = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
             var lic = Application.OpenForms.OfType<frmLic>().FirstOrDefault(f => f.Visible);
             if (lic != null)
             {
@@ -35,6 +39,7 @@ public class CreatorTests
                 lockedItemsStillShown = new[] { "miNew", "miOpen", "miClose", "miSave", "miSaveAs", "miApplicationSettings", "miLogging", "miFirstSteps" }
                     .Where(n => Field<BarItem>(n).Enabled || Field<BarItem>(n).Visibility != BarItemVisibility.Never).ToArray();
                 linksShown = Field<LinkLabel>("linkLabelOpenDemoProjects").Visible || Field<LinkLabel>("linkLabelReadFirstSteps").Visible;
+                startPath = Field<string>("startupProjectPathAndFilename");
                 main.Close();
             }
         };
@@ -42,16 +47,20 @@ public class CreatorTests
         try
         {
             timer.Start();
-            Application.Run(main);
+            typeof(frmMain).Assembly.GetType("SOLRALOR.Q7.ReportCreator.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { new[] { "/FixedCulture", projectFile } });
         }
         finally
         {
             Application.ThreadException -= onError;
+            Environment.CurrentDirectory = directory;
+            File.Delete(projectFile);
         }
 
         Assert.Null(error);
         Assert.True(licenceShown);
         Assert.Empty(lockedItemsStillShown);
         Assert.False(linksShown);
+        Assert.Equal(projectFile, startPath);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Globalization;
 using System.IO;
@@ -123,6 +124,22 @@ public class FactoryTests
                 Execute(db, "DROP TABLE Q7F_SHOP", true);
                 Directory.Delete(dir, true);
             }
+        }
+    }
+
+    // the 002 sample provider on Firebird's employee sample database (.ci/run creates it), created as a host creates a provider
+    [Fact]
+    public void SampleProviderReadsProjectsWithTheirDepartmentsAndTeams()
+    {
+        const string employee = "DataSource=localhost;Database=/var/lib/firebird/3.0/data/employee.fdb;User=Q7TEST;Password=q7test;Pooling=false";
+        var type = typeof(BrabeDor.Provider1.Provider1);
+        using (var provider = (SOLRALOR.Q7.Base.ProviderBase)Activator.CreateInstance(type, new[] { employee }, new Dictionary<string, string>(), CultureInfo.InvariantCulture, new[] { "en" }))
+        {
+            var projects = ((BrabeDor.Provider1.Provider1.Data)provider.ProvideReportData(null)).Project;
+            Assert.Equal(6, projects.Count);
+            var pizza = projects.Single(p => p.PROJ_ID == "DGPII");
+            Assert.Equal(("DigiPizza", "Fisher, Pete", 3, 3), (pizza.PROJ_NAME, pizza.TEAMLEADER, pizza.TeamCount.Single().COUNT_TEAM, pizza.ProjectTeam.Count));
+            Assert.Equal(2, projects.Single(p => p.PROJ_NAME == "AutoMap").Department.Count);
         }
     }
 }

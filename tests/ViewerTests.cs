@@ -241,6 +241,7 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
                 Settings.Save();
             }
             Assert.Equal(new[] { true, false }, Field<Project>(main, "controller").ProjectConfig.ConnectionProfiles.Select(p => p.IsCurrent));
+            Assert.Equal("Connection Profil (Default)", NavCaptions(main).ElementAt(2));
 
             string[] about = null;
             InDialog<frmAbout>(dialog =>

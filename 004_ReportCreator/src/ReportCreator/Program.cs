@@ -56,7 +56,7 @@ namespace SOLRALOR.Q7.ReportCreator
 
             var program = new Program();
             program.ApplicationMain(
-                    args.FirstOrDefault(s => !s.StartsWith("/")),
+                    args.FirstOrDefault(s => !s.StartsWith("/") || File.Exists(s)),
                     args.Any(s => s.Equals(CMDLINE_FIXEDCULTURE, StringComparison.InvariantCultureIgnoreCase))
                                     );
         }

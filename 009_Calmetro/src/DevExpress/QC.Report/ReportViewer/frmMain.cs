@@ -442,6 +442,7 @@ namespace SOLRALOR.Q7.ReportViewer
             if (frmApplicationSettings.Show())
             {
                 FindPreferredConnectionProfile();
+                ReflectProjectMenu();
             }
         }
 
