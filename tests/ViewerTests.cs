@@ -364,7 +364,15 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
             Open(main);
             ClickLink(main, "Shops");
             var page = Page(main);
-            Query(page);
+            Execute(Maria, false, "UPDATE Q7V_SHOP SET NAME = 'Alps, \"Top\"' WHERE ID = 2");
+            try
+            {
+                Query(page);
+            }
+            finally
+            {
+                Execute(Maria, false, "UPDATE Q7V_SHOP SET NAME = 'Alps' WHERE ID = 2");
+            }
             var grid = All<GridControl>(page).Single();
             var view = (GridView)grid.MainView;
 
@@ -375,7 +383,7 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
             Assert.Equal(new[] { "Shop name\tNo\tAmount", "Alpha\t1\t100.50" }, File.ReadLines(text).Take(2));
             InFileDialog(csv, "Save");
             GridMenu(view, 0, -1, "Export", "CSV File");
-            Assert.Equal(new[] { "Shop name,No,Amount", "Alps,2,100.50" }, File.ReadLines(csv).Where((l, i) => i != 1).Take(2));
+            Assert.Equal(new[] { "Shop name,No,Amount", "\"Alps, \"\"Top\"\"\",2,100.50" }, File.ReadLines(csv).Where((l, i) => i != 1).Take(2));
             GridMenu(view, 0, -1, "Export", "Text to Clipboard");
             Assert.Equal(File.ReadAllText(text), Clipboard.GetText());
 

@@ -297,14 +297,17 @@ namespace DevExpress.XtraGrid
             return Convert.ChangeType(value, type, CultureInfo.CurrentCulture);
         }
 
-        // writes a header line of captions, then one line per row
+        // writes a header line of captions, then one line per row; a value holding the separator, a quote or a line break is quoted
+        // as CSV does (inner quotes doubled)
         public static void WriteText(Stream stream, TextExportOptions options, IEnumerable<string> captions, IEnumerable<IEnumerable<string>> rows)
         {
+            string Line(IEnumerable<string> values) => string.Join(options.Separator, values.Select(v =>
+                v != null && (v.Contains(options.Separator) || v.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0) ? "\"" + v.Replace("\"", "\"\"") + "\"" : v));
             using (var writer = new StreamWriter(stream, options.Encoding ?? Encoding.UTF8, 1024, true))
             {
-                writer.WriteLine(string.Join(options.Separator, captions));
+                writer.WriteLine(Line(captions));
                 foreach (IEnumerable<string> row in rows)
-                    writer.WriteLine(string.Join(options.Separator, row));
+                    writer.WriteLine(Line(row));
             }
         }
 
