@@ -413,6 +413,11 @@ public class CreatorProviderTests
             Answer("Yes");
             Click(page, "btnParametersRemove");
             Assert.Null(dependsOn());
+            // from SQL to constants: the page that takes the SQL page's place shows its controls
+            Tab(page, "tcParamSettings", "tpParamProposalsSQL");
+            Answer("Yes");
+            Pick(mode, "Constants");
+            Assert.True(Field<XtraTabPage>(page, "tpParamProposalsConstants").Visible);
 
             // data class names: no C# keyword, unique; the user cancels
             Tab(page, "tcMain", "tpDataStructure");

@@ -112,6 +112,9 @@ namespace DevExpress.XtraTab
                 if (page.PageVisible)
                     index++;
             }
+            // Mono keeps the selected index, not the page, and does not show a page that comes to that index (TabPage.Visible does nothing)
+            foreach (TabPage page in base.TabPages)
+                ((Control)page).Visible = page == SelectedTab;
         }
 
         // A disabled page cannot be selected.
