@@ -31,13 +31,14 @@ public class CreatorSettingsTests
 
     static GridView View(ucBase page, string name) => Field<GridView>(page, name);
 
-    // a left click on the cell as a user does it (mouse down and up on the grid)
+    // a left click on the cell as a user does it (the grid takes the focus, mouse down and up on the grid)
     static void ClickCell(GridView view, int row, string field)
     {
         var grid = (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
         var column = grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field);
         var r = grid.GetCellDisplayRectangle(column.Index, row, false);
         var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+        grid.Focus();
         Raise(grid, "OnMouseDown", e);
         Raise(grid, "OnMouseUp", e);
         Raise(grid, "OnMouseClick", e);
@@ -66,6 +67,15 @@ public class CreatorSettingsTests
         Answer("OK", m => message = m);
         Click(f, "btnTestConnection");
         return message;
+    }
+
+    // clicks the cell twice (its editor opens) and types the text
+    static void Type(GridView view, int row, string field, string text)
+    {
+        ClickCell(view, row, field);
+        ClickCell(view, row, field);
+        var grid = (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
+        Field<TextBox>(grid.Controls.OfType<TextEdit>().Single(e => e.Visible), "TextBox", typeof(TextEdit)).Text = text;
     }
 
     static string Text(GridView view, string field) => string.Join(",", Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(Cell(view, i, field))));
@@ -183,6 +193,13 @@ public class CreatorSettingsTests
         Tab(page, "tcMain", "tpConnectionStrings");
         var strings = View(page, "gvProjectConfigConnectionStrings");
         var values = View(page, "gvProjectConfigConnectionStringValues");
+        // typed values are kept when the user clicks another cell
+        Type(values, 0, "Value", Maria + ";Pooling=false");
+        ClickCell(strings, 0, "Name");
+        Type(strings, 0, "Comment", "local MariaDB");
+        ClickCell(values, 0, "Profile");
+        Assert.Equal(Maria + ";Pooling=false", project.ProjectConfig.GetConnectionStringValue("Db", out var db));
+        Assert.Equal("local MariaDB", db.Comment);
         Click(page, "btnProjectConfigConnectionStringsAdd");
         Assert.Equal("Db,NewConnection/MySQL,SqlClient", Text(strings, "Name") + "/" + Text(strings, "Type"));
         Click(page, "btnProjectConfigConnectionStringValuesAdd");

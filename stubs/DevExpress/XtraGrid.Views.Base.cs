@@ -96,12 +96,15 @@ namespace DevExpress.XtraGrid.Views.Base
         private int focusedRowHandle = -1;
         private GridColumn focusedColumn;
         private bool syncing;
+        private bool activating;
 
         public ColumnView()
         {
             Columns = CreateColumns();
             editor = new InplaceEditor(Grid);
             Grid.CellValueNeeded += (sender, e) => e.Value = GetRowCellValue(e.RowIndex, ColumnAt(e.ColumnIndex));
+            // Mono's grid begins its own edit on a click on the current cell: only the view opens editors
+            Grid.CellBeginEdit += (sender, e) => e.Cancel = !activating;
             Grid.CellValuePushed += (sender, e) => SetRowCellValue(e.RowIndex, ColumnAt(e.ColumnIndex), e.Value);
             Grid.CellFormatting += Grid_CellFormatting;
             Grid.CurrentCellChanged += Grid_CurrentCellChanged;
@@ -543,8 +546,16 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             int row = focusedRowHandle;
             Rectangle bounds = Grid.GetCellDisplayRectangle(Grid.CurrentCell.ColumnIndex, row, false);
-            return editor.Open(column.ColumnEdit, bounds, GetRowCellValue(row, column), value => SetRowCellValue(row, column, DataHelper.ConvertValue(value, FieldType(column))))
-                || Grid.BeginEdit(true);
+            activating = true;
+            try
+            {
+                return editor.Open(column.ColumnEdit, bounds, GetRowCellValue(row, column), value => SetRowCellValue(row, column, DataHelper.ConvertValue(value, FieldType(column))))
+                    || Grid.BeginEdit(true);
+            }
+            finally
+            {
+                activating = false;
+            }
         }
 
         protected override void Dispose(bool disposing)

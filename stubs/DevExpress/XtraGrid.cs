@@ -378,14 +378,18 @@ namespace DevExpress.XtraGrid
                     Close(true);
             };
             foreach (Control control in newEdit.Controls)
+            {
+                // Tab leaves the cell too (Mono does not hand it on to the grid)
+                control.PreviewKeyDown += (sender, e) => e.IsInputKey |= e.KeyCode == Keys.Tab;
                 control.KeyDown += (sender, e) =>
                 {
-                    if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape)
+                    if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape || e.KeyCode == Keys.Tab)
                     {
-                        Close(e.KeyCode == Keys.Enter);
+                        Close(e.KeyCode != Keys.Escape);
                         owner.Focus();
                     }
                 };
+            }
             edit = newEdit;
             this.commit = commit;
             owner.Controls.Add(newEdit);
