@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using ScintillaNET;
@@ -34,7 +33,7 @@ public class CreatorSettingsTests
     // a left click on the cell as a user does it (the grid takes the focus, mouse down and up on the grid)
     static void ClickCell(GridView view, int row, string field)
     {
-        var grid = (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
+        var grid = Grid(view);
         var column = grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field);
         var r = grid.GetCellDisplayRectangle(column.Index, row, false);
         var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
@@ -50,7 +49,7 @@ public class CreatorSettingsTests
     {
         InDialog<frmEditConnectionString>(act);
         ClickCell(values, row, "Value");
-        var grid = (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(values);
+        var grid = Grid(values);
         All<Button>(grid.Controls.OfType<ButtonEdit>().Single(b => b.Visible)).Single(b => b.Text == "...").PerformClick();
     }
 
@@ -74,7 +73,7 @@ public class CreatorSettingsTests
     {
         ClickCell(view, row, field);
         ClickCell(view, row, field);
-        var grid = (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
+        var grid = Grid(view);
         Field<TextBox>(grid.Controls.OfType<TextEdit>().Single(e => e.Visible), "TextBox", typeof(TextEdit)).Text = text;
     }
 

@@ -167,6 +167,9 @@ internal static class Driver
         }, f => f.GetType().Name == "DialogForm");
     }
 
+    // the DataGridView the stand-in view shows its rows in
+    internal static DataGridView Grid(GridView view) => (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
+
     // a right click on the cell (row -1: the column header); the menu the view builds is taken before it pops up and the item at the
     // path clicked as the popup's item would be
     internal static void GridMenu(GridView view, int column, int row, params string[] path)
@@ -178,7 +181,7 @@ internal static class Driver
             e.Menu.Items.Clear();
         };
         view.PopupMenuShowing += take;
-        var grid = (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
+        var grid = Grid(view);
         var cell = grid.GetCellDisplayRectangle(column, row, false);
         Raise(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
         view.PopupMenuShowing -= take;
