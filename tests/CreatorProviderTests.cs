@@ -58,16 +58,22 @@ public class CreatorProviderTests
             comment.Text = "Stock list";
             Leave(comment);
             Raise(comment, "OnValidated", EventArgs.Empty);
+            // a typed timeout is taken when the user leaves it; the transaction box shows its tick as clicked, and the timeout again once ticked
+            var timeout = Field<SpinEdit>(page, "edTransactionTimeoutSeconds");
+            var timeoutText = All<TextBox>(timeout).Single();
+            timeoutText.Text = "30";
+            Leave(timeout);
             var transactions = Field<CheckEdit>(page, "cbxUseExplicitTransactions");
-            transactions.Checked = false;
+            var tick = All<CheckBox>(transactions).Single();
+            Raise(tick, "OnClick", EventArgs.Empty);
             Leave(transactions);
             Assert.False(Field<ComboBoxEdit>(page, "cbTransactionIsolationLevel").Enabled);
-            transactions.Checked = true;
+            Assert.Equal("False False ", tick.Checked + " " + transactions.Checked + " " + timeoutText.Text);
+            Raise(tick, "OnClick", EventArgs.Empty);
             Leave(transactions);
+            Assert.Equal("True True 30", tick.Checked + " " + transactions.Checked + " " + timeoutText.Text);
             Pick(Field<ComboBoxEdit>(page, "cbTransactionIsolationLevel"), "ReadCommitted");
             Leave(Field<ComboBoxEdit>(page, "cbTransactionIsolationLevel"));
-            Field<SpinEdit>(page, "edTransactionTimeoutSeconds").EditValue = 30m;
-            Leave(Field<SpinEdit>(page, "edTransactionTimeoutSeconds"));
             Field<TextEdit>(page, "edParameterDbPrefix").Text = "?";
             Leave(Field<TextEdit>(page, "edParameterDbPrefix"));
             Field<SpinEdit>(page, "edExtraSetting_ProgressCountAfterRows").EditValue = 10m;
@@ -140,6 +146,7 @@ public class CreatorProviderTests
             Assert.False(Field<ComboBoxEdit>(page, "cbParamSettingsProposalMode").Visible && Field<Control>(page, "flowLayoutPanelParamSettingsProposalMode").Visible);
             gv.FocusedRowHandle = 2;
             Click(page, "btnParamSettingsClearDefault");
+            Assert.Equal("", All<TextBox>(Field<SpinEdit>(page, "edParamSettingsDefaultNumeric")).Single().Text);
             gv.FocusedRowHandle = 0;
             Field<SpinEdit>(page, "edParamSettingsMaxInputLen").EditValue = 20m;
             Leave(Field<SpinEdit>(page, "edParamSettingsMaxInputLen"));
@@ -160,15 +167,21 @@ public class CreatorProviderTests
             gv.FocusedRowHandle = 1;
             Pick(Field<ComboBoxEdit>(page, "cbParamSettingsProposalMode"), "Constants");
             Assert.True(Field<XtraTabPage>(page, "tpParamProposalsConstants").PageVisible);
-            foreach (var value in new[] { "1", "2" })
+            foreach (var value in new[] { "1", "2", "3" })
             {
                 Field<TextEdit>(page, "edParamProposalsConstsNewParamValue").Text = value;
                 Click(page, "btnParamProposalsConstsAdd");
+                Application.DoEvents();
             }
+            // each value shows above the display names of the focused one
+            Assert.Equal(3, Grid(Field<GridView>(page, "gvParamProposalsConsts")).DisplayedRowCount(false));
             var consts = (DataTable)Field<DevExpress.XtraGrid.GridControl>(page, "gcParamProposalsConsts").DataSource;
             ((DataTable)consts.GetType().GetProperty("DisplayNamesTable", Any).GetValue(consts)).Rows[1]["Text"] = "one";
-            Answer("Yes");
-            Click(page, "btnParamProposalsConstsRemove");
+            for (int i = 0; i < 2; i++)
+            {
+                Answer("Yes");
+                Click(page, "btnParamProposalsConstsRemove");
+            }
             Field<CheckEdit>(page, "cbxAllowEnterOtherValue").Checked = true;
 
             // String: SQL proposals depending on Int32, several may be picked (which rules out other values)

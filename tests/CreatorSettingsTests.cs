@@ -68,13 +68,23 @@ public class CreatorSettingsTests
         return message;
     }
 
-    // clicks the cell twice (its editor opens) and types the text
-    static void Type(GridView view, int row, string field, string text)
+    // clicks the cell twice (its editor opens) and types the text into the editor, which it returns
+    static TextBox Type(GridView view, int row, string field, string text)
     {
         ClickCell(view, row, field);
         ClickCell(view, row, field);
         var grid = Grid(view);
-        Field<TextBox>(grid.Controls.OfType<TextEdit>().Single(e => e.Visible), "TextBox", typeof(TextEdit)).Text = text;
+        var box = Field<TextBox>(grid.Controls.OfType<TextEdit>().Single(e => e.Visible), "TextBox", typeof(TextEdit));
+        box.Text = text;
+        return box;
+    }
+
+    // the key as the message loop hands it on: the control's and its parents' key handling first (dialog keys), then its KeyDown
+    static void Press(Control control, Keys key)
+    {
+        var message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+        if (control.PreProcessControlMessage(ref message) != PreProcessControlState.MessageProcessed)
+            Raise(control, "OnKeyDown", new KeyEventArgs(key));
     }
 
     static string Text(GridView view, string field) => string.Join(",", Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(Cell(view, i, field))));
@@ -201,6 +211,10 @@ public class CreatorSettingsTests
         Assert.Equal("local MariaDB", db.Comment);
         Click(page, "btnProjectConfigConnectionStringsAdd");
         Assert.Equal("Db,NewConnection/MySQL,SqlClient", Text(strings, "Name") + "/" + Text(strings, "Type"));
+        // Enter writes a typed value and stays in the row
+        Press(Type(strings, 0, "Comment", "MariaDB"), Keys.Enter);
+        Assert.Equal("MariaDB/0", db.Comment + "/" + strings.FocusedRowHandle);
+        ClickCell(strings, 1, "Name");
         Click(page, "btnProjectConfigConnectionStringValuesAdd");
         SetCell(values, 0, "LanguageSpecificName", "German");
         Assert.Equal("NewProfile/German/Integrated Security=True;MultipleActiveResultSets=True", Text(values, "Profile") + "/" + Text(values, "LanguageSpecificName") + "/" + Text(values, "Value"));

@@ -315,6 +315,23 @@ internal static class Driver
         return new Point(bounds.X + 40, bounds.Y + (upperHalf ? 2 : bounds.Height / 2)) + (Size)Nav(main).AutoScrollPosition;
     }
 
+    // the dark pixels of the part of the control as it draws itself (else of the picture the action draws on white)
+    internal static int Ink(Control control, Rectangle part, Action<Graphics> draw = null)
+    {
+        using (var picture = new Bitmap(control.Width, control.Height))
+        {
+            if (draw == null)
+                control.DrawToBitmap(picture, new Rectangle(Point.Empty, control.Size));
+            else
+                using (var g = Graphics.FromImage(picture))
+                {
+                    g.Clear(Color.White);
+                    draw(g);
+                }
+            return Enumerable.Range(part.Left, part.Width).Sum(x => Enumerable.Range(part.Top, part.Height).Count(y => picture.GetPixel(x, y).GetBrightness() < 0.5f));
+        }
+    }
+
     internal static void Mouse(Control control, string method, Point p) => Raise(control, method, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
 
     internal static void ClickLink(frmMain main, string caption)

@@ -364,7 +364,7 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
             Open(main);
             ClickLink(main, "Shops");
             var page = Page(main);
-            Execute(Maria, false, "UPDATE Q7V_SHOP SET NAME = 'Alps, \"Top\"' WHERE ID = 2");
+            Execute(Maria, false, "UPDATE Q7V_SHOP SET NAME = 'Alps & Co, \"Top\"' WHERE ID = 2");
             try
             {
                 Query(page);
@@ -383,7 +383,12 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
             Assert.Equal(new[] { "Shop name\tNo\tAmount", "Alpha\t1\t100.50" }, File.ReadLines(text).Take(2));
             InFileDialog(csv, "Save");
             GridMenu(view, 0, -1, "Export", "CSV File");
-            Assert.Equal(new[] { "Shop name,No,Amount", "\"Alps, \"\"Top\"\"\",2,100.50" }, File.ReadLines(csv).Where((l, i) => i != 1).Take(2));
+            Assert.Equal(new[] { "Shop name,No,Amount", "\"Alps & Co, \"\"Top\"\"\",2,100.50" }, File.ReadLines(csv).Where((l, i) => i != 1).Take(2));
+            // its cell shows the '&' (no mnemonic): as much ink as the name drawn as it is
+            var shown = Grid(view);
+            var cell = shown.GetCellDisplayRectangle(0, 1, false);
+            Assert.Equal(Ink(shown, cell, g => TextRenderer.DrawText(g, "Alps & Co, \"Top\"", shown.Rows[1].Cells[0].InheritedStyle.Font, new Rectangle(cell.Location, cell.Size - new Size(2, 2)),
+                Color.Black, TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis)), Ink(shown, cell));
             GridMenu(view, 0, -1, "Export", "Text to Clipboard");
             Assert.Equal(File.ReadAllText(text), Clipboard.GetText());
 
@@ -472,7 +477,9 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
 
             var tabs = Field<XtraTabControl>(page, "tcMain");
             Assert.Same(Field<XtraTabPage>(page, "tpLayoutReport"), tabs.SelectedTabPage);
-            Assert.Equal(new[] { "Sale:", "Shop\tPos\tAmount", "2\t1\t7" }, All<TextBox>(Field<Control>(page, "printControl")).Single().Lines.Select(l => l.Trim()).Where(l => l.Length > 0));
+            var preview = All<TextBox>(Field<Control>(page, "printControl")).Single();
+            Assert.Equal(new[] { "Sale:", "Shop\tPos\tAmount", "2\t1\t7" }, preview.Lines.Select(l => l.Trim()).Where(l => l.Length > 0));
+            Assert.True(preview.Height > preview.Lines.Length * preview.Font.Height, "the preview is " + preview.Height + " pixels high");
             Click(Field<BarItem>(page, "closePreviewItem"));
             Assert.False(Field<XtraTabPage>(page, "tpLayoutReport").PageVisible);
         });

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -14,6 +15,7 @@ using DevExpress.XtraTab;
 using SOLRALOR.Q7.Base;
 using SOLRALOR.Q7.ReportWinformsBase;
 using Xunit;
+using static Driver;
 
 public class WinformsBaseTests
 {
@@ -80,8 +82,6 @@ public class WinformsBaseTests
         public override object ProvideReportData(LoadProgressDelegate progressCallback) => Load(this, progressCallback);
         public override Type GetReportDataType() => typeof(Sales);
     }
-
-    static IEnumerable<T> All<T>(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => All<Control>(c).Prepend(c)).OfType<T>();
 
     // does what a user does in the next modal dialog of type T
     static void InDialog<T>(Action<T> act) where T : Form
@@ -187,10 +187,18 @@ public class WinformsBaseTests
                 editors.Select(e => e.GetType()));
 
             editors[0].Text = "abc";
-            ((BaseEdit)editors[2]).EditValue = new DateTime(2020, 5, 17);
+            // the date picked in the calendar the ellipsis opens on this month: a double click where the day is drawn
+            All<Button>(editors[2]).Single(b => b.Text == "...").PerformClick();
+            var days = All<Control>(Field<Form>(editors[2], "popupForm", typeof(PopupBaseEdit))).Single(c => c.GetType().Name == "MonthView");
+            var date = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day == 17 ? 18 : 17);
+            int index = ((int)date.AddDays(1 - date.Day).DayOfWeek - (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek + 7) % 7 + date.Day - 1;
+            var day = new Rectangle(index % 7 * days.Width / 7, (index / 7 + 2) * days.Height / 8, days.Width / 7, days.Height / 8);
+            Assert.NotEqual(0, Ink(days, day));
+            Mouse(days, "OnMouseDown", day.Location + new Size(4, 4));
+            Mouse(days, "OnMouseDoubleClick", day.Location + new Size(4, 4));
             ((BaseEdit)editors[3]).EditValue = new CustomComboBoxItem { Value = true };
             ((CheckedListBox)editors[4]).SetItemChecked(1, true);
-            Assert.Equal(("abc", new DateTime(2020, 5, 17), true), (provider.Text.Value, provider.From.Value, provider.Active.Value));
+            Assert.Equal(("abc", date, true), (provider.Text.Value, provider.From.Value, provider.Active.Value));
             Assert.Equal(new[] { 1 }, provider.Ids.ProposalMultiSelection);
             Assert.Null(hint);
 

@@ -587,7 +587,7 @@ namespace DevExpress.XtraEditors
             checkBox.Click += (sender, e) =>
             {
                 if (!Properties.ReadOnly && !(Checked && Properties.RadioGroupIndex >= 0))
-                    SetEditValueFromEditor(!Checked);
+                    SetEditValueFromEditor(!Checked, false);
             };
             AddEditor(checkBox);
             EditValue = false;
@@ -643,7 +643,7 @@ namespace DevExpress.XtraEditors
 
     public class SpinEdit : BaseEdit
     {
-        readonly NumericUpDown upDown = new NumericUpDown();
+        readonly UpDown upDown = new UpDown();
         bool showing;
 
         public SpinEdit()
@@ -686,9 +686,9 @@ namespace DevExpress.XtraEditors
             try
             {
                 if (EditValue == null)
-                    upDown.Text = string.Empty;
+                    upDown.ClearText();
                 else
-                    upDown.Value = Math.Max(upDown.Minimum, Math.Min(upDown.Maximum, Value));
+                    upDown.ShowValue(Math.Max(upDown.Minimum, Math.Min(upDown.Maximum, Value)));
             }
             finally
             {
@@ -713,6 +713,36 @@ namespace DevExpress.XtraEditors
                 showing = false;
             }
             base.OnPropertiesChanged();
+        }
+
+        // a number typed is the EditValue before the program's Validating handlers read it
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            upDown.TakeText();
+            base.OnValidating(e);
+        }
+
+        // Mono's NumericUpDown takes typed text only once it lost the focus (after the edit's Validating), and turns Text = "" back into its value
+        sealed class UpDown : NumericUpDown
+        {
+            internal void TakeText()
+            {
+                if (Text.Length > 0)
+                    ValidateEditText();
+            }
+
+            internal void ClearText()
+            {
+                ChangingText = true;
+                Text = string.Empty;
+            }
+
+            // the value's text, also where the value is the one shown before the text was cleared
+            internal void ShowValue(decimal value)
+            {
+                Value = value;
+                UpdateEditText();
+            }
         }
     }
 

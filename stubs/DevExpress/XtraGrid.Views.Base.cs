@@ -594,6 +594,12 @@ namespace DevExpress.XtraGrid.Views.Base
             CellBeforeMouseDown = CurrentCellAddress;
             base.OnMouseDown(e);
         }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            DataHelper.PaintText(e);
+        }
     }
 
     public enum ShowButtonModeEnum { Default, ShowAlways }

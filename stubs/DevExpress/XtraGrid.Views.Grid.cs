@@ -19,7 +19,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridView : ColumnView
     {
-        private readonly TabControl detailTabs = new TabControl { Dock = DockStyle.Bottom, Height = 180, Visible = false };
+        private readonly TabControl detailTabs = new TabControl { Dock = DockStyle.Bottom, Visible = false };
         private readonly Splitter detailSplitter = new Splitter { Dock = DockStyle.Bottom, Visible = false };
         private readonly List<GridView> details = new List<GridView>();
         private int detailRow = -1;
@@ -159,8 +159,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             ClearDetails();
         }
 
+        // the details take half the view, the rows keep the other half (Mono's grid fails to scroll to a row when none fits in it)
         internal override void AddToHost(Panel panel)
         {
+            panel.Resize += (sender, e) => detailTabs.Height = panel.ClientSize.Height / 2;
             panel.Controls.Add(detailSplitter);
             panel.Controls.Add(detailTabs);
         }

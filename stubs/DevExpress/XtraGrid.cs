@@ -345,6 +345,21 @@ namespace DevExpress.XtraGrid
             return items;
         }
 
+        // Mono's grid draws a '&' in a cell's text as a mnemonic prefix: a cell nobody painted that holds one is drawn here as it is
+        public static void PaintText(DataGridViewCellPaintingEventArgs e)
+        {
+            var text = e.FormattedValue as string;
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || text == null || text.IndexOf('&') < 0)
+                return;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            string alignment = e.CellStyle.Alignment.ToString();
+            TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis
+                | (alignment.EndsWith("Right") ? TextFormatFlags.Right : alignment.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, new Rectangle(e.CellBounds.Location, e.CellBounds.Size - new Size(2, 2)), selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
+            e.Handled = true;
+        }
+
         public static void ShowPrintPreviewNotAvailable()
         {
             MessageBox.Show("Print preview is not available here: this build has no document renderer.", "Print preview", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -379,8 +394,8 @@ namespace DevExpress.XtraGrid
             };
             foreach (Control control in newEdit.Controls)
             {
-                // Tab leaves the cell too (Mono does not hand it on to the grid)
-                control.PreviewKeyDown += (sender, e) => e.IsInputKey |= e.KeyCode == Keys.Tab;
+                // Tab leaves the cell too, and Enter reaches the editor (Mono hands Tab on to no one, Enter to the grid)
+                control.PreviewKeyDown += (sender, e) => e.IsInputKey |= e.KeyCode == Keys.Tab || e.KeyCode == Keys.Enter;
                 control.KeyDown += (sender, e) =>
                 {
                     if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape || e.KeyCode == Keys.Tab)

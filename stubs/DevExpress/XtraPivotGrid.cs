@@ -30,6 +30,7 @@ namespace DevExpress.XtraPivotGrid
         {
             Fields = new PivotGridFieldCollection(this);
             grid.CellValueNeeded += (sender, e) => e.Value = GetValue(e.RowIndex, FieldAt(e.ColumnIndex));
+            grid.CellPainting += (sender, e) => DataHelper.PaintText(e);
             grid.CellFormatting += (sender, e) =>
             {
                 PivotGridField field = FieldAt(e.ColumnIndex);

@@ -30,6 +30,13 @@ namespace DevExpress.XtraPrinting.Control
             }
         }
 
+        // Mono leaves a text box docked in a plain Control one line high until the control lays out again: it does once all is created
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
+
         private void PrintingSystem_DocumentCreated(object sender, EventArgs e)
         {
             textBox.Text = printingSystem == null ? "" : printingSystem.GetText("\t");
