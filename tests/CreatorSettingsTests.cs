@@ -173,6 +173,14 @@ public class CreatorSettingsTests
         Assert.Equal("Default,NewProfile1/True,False", Text(profiles, "Name") + "/" + Text(profiles, "IsCurrent"));
         Assert.Equal("Default", Text(values, "Profile"));
         Assert.Equal(new[] { "Default" }, project.ProjectConfig.ConnectionStrings.Single().Value.Select(v => v.Profile));
+
+        // a name typed, Tab, then a comment typed: the first key opens the comment's editor and goes into it
+        Press(Type(profiles, 1, "Name", "Test"), Keys.Tab);
+        Raise(Grid(profiles), "OnKeyPress", new KeyPressEventArgs('l'));
+        var comment = Field<TextBox>(Grid(profiles).Controls.OfType<TextEdit>().Single(e => e.Visible), "TextBox", typeof(TextEdit));
+        comment.SelectedText = "ocal";
+        Press(comment, Keys.Enter);
+        Assert.Equal("Test local", project.ProjectConfig.ConnectionProfiles[1].Name + " " + project.ProjectConfig.ConnectionProfiles[1].Comment);
         Answer("Yes", m => asked = m);
         Click(page, "btnProjectConfigConnectionProfilesRemove");
         Assert.Equal(Messages.MsgQConfirmDelete, asked);
@@ -214,6 +222,11 @@ public class CreatorSettingsTests
         // Enter writes a typed value and stays in the row
         Press(Type(strings, 0, "Comment", "MariaDB"), Keys.Enter);
         Assert.Equal("MariaDB/0", db.Comment + "/" + strings.FocusedRowHandle);
+        // a value confirmed, another string and back: the values show from the first column, the focused one being the wide last one
+        Press(Type(values, 0, "Value", Maria + ";Pooling=false"), Keys.Enter);
+        ClickCell(strings, 1, "Name");
+        ClickCell(strings, 0, "Name");
+        Assert.NotEqual(0, Grid(values).GetColumnDisplayRectangle(0, false).Width);
         ClickCell(strings, 1, "Name");
         Click(page, "btnProjectConfigConnectionStringValuesAdd");
         SetCell(values, 0, "LanguageSpecificName", "German");

@@ -83,7 +83,7 @@ public sealed class ViewerTestProject : IDisposable
    <Configuration Key='Shop' UsageHint='Grid Layout' Language='de' Title='Unsere Läden'><Layout xmlns=''><Column FieldName='Name' Caption='Ladenname' Visible='true' Width='120' /></Layout></Configuration>
   </ReportGrid>
  </ReportGroup>
- <ReportGroup Comment='Sales analysis'><Titles><Title Language='en' Text='Analysis' /></Titles>
+ <ReportGroup Comment='Sales analysis'><Titles><Title Language='en' Text='Sales &amp; analysis' /></Titles>
   <ReportPivotGrid Id='{3}' DataProviderId='{{2B4D6F81-AC3E-4A7B-9D2F-4E6A8B0C2D13}}' SaveParameterValues='true'>
    <Titles><Title Language='en' Text='Sales pivot' /></Titles>
    <Configuration Key='Sale' UsageHint='PivotGrid Layout' Title='Sales' ExtraInfo='Bottom'><Layout xmlns=''><Field FieldName='Amount' Caption='Sum' Visible='true' Width='80' /></Layout></Configuration>

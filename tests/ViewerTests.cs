@@ -206,8 +206,18 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
             string caption = main.Text;
             Open(main);
             Assert.Equal(caption + " - " + project.ProjectFile, main.Text);
-            Assert.Equal(new[] { "Shop reports", "Language (English)", "Connection Profile (Default)", "Lists", "Shops", "Analysis", "Sales pivot", "Sales list" },
+            Assert.Equal(new[] { "Shop reports", "Language (English)", "Connection Profile (Default)", "Lists", "Shops", "Sales & analysis", "Sales pivot", "Sales list" },
                 NavCaptions(main));
+            // a '&' in a group caption is drawn as it is: as much ink as the caption drawn so
+            var nav = Field<NavBarControl>(main, "navBarControl");
+            var group = ((IEnumerable)Field<object>(nav, "entries")).Cast<object>().First(en => Field<NavBarGroup>(en, "Group").Caption == "Sales & analysis");
+            var bounds = Field<Rectangle>(group, "Bounds");
+            var text = new Rectangle(bounds.X + 42, bounds.Y, bounds.Width - 64, bounds.Height);
+            Assert.Equal(Ink(nav, text, g =>
+            {
+                g.Clear(SystemColors.Control);
+                TextRenderer.DrawText(g, "Sales & analysis", new Font(nav.Font, FontStyle.Bold), text, SystemColors.ControlText, TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter);
+            }), Ink(nav, text));
 
             ClickLink(main, "Language (English)");
             var menu = Field<ContextMenuStrip>(main, "menuProject");
@@ -215,7 +225,7 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
             Click(menu, "German");
             Assert.Equal(("de", "de"), (Thread.CurrentThread.CurrentUICulture.Name, Thread.CurrentThread.CurrentCulture.Name));
             Assert.Equal("&Projekt", Field<BarItem>(main, "miProject").Caption);
-            Assert.Equal(new[] { "Ladenberichte", "Sprache (German)", "Connection Profil (Default)", "Listen", "Läden", "Analysis", "Sales pivot", "Sales list" },
+            Assert.Equal(new[] { "Ladenberichte", "Sprache (German)", "Connection Profil (Default)", "Listen", "Läden", "Sales & analysis", "Sales pivot", "Sales list" },
                 NavCaptions(main));
 
             // the profile decides the connection strings: the Test profile's MariaDB login is refused

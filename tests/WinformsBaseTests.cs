@@ -102,7 +102,7 @@ public class WinformsBaseTests
         Customers =
         {
             new Customer { Name = "Ann", Orders = { new Order { No = 1 }, new Order { No = 2 } }, Address = new Address { City = "Rome" } },
-            new Customer { Name = "Bob" }
+            new Customer { Name = "Smith, Jones & Co" }
         }
     };
 
@@ -129,6 +129,11 @@ public class WinformsBaseTests
             Assert.Equal(new object[] { data.Customers[0], data.Customers[1] }, new[] { gv.GetRow(0), gv.GetRow(1) });
             Assert.False(gv.Columns.ColumnByFieldName("Address").Visible);
             Assert.Same(data.Totals, ((GridView)gcs[1].MainView).GetRow(0));
+            // the columns' best fit shows a name holding '&' whole: as much ink as the name drawn with room to spare
+            var shown = Grid(gv);
+            var cell = shown.GetCellDisplayRectangle(0, 1, false);
+            Assert.Equal(Ink(shown, cell, g => TextRenderer.DrawText(g, data.Customers[1].Name, shown.Rows[1].Cells[0].InheritedStyle.Font, new Rectangle(cell.X, cell.Y, 1000, cell.Height - 2),
+                Color.Black, TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter)), Ink(shown, cell));
 
             gv.SetMasterRowExpanded(0, true);
             var orders = gcs[0].Views.OfType<GridView>().Single(v => v.ParentView == gv && v.Name == "Order");
@@ -187,13 +192,21 @@ public class WinformsBaseTests
                 editors.Select(e => e.GetType()));
 
             editors[0].Text = "abc";
+            // its drop-down and ellipsis buttons show their glyphs
+            Assert.All(All<Button>(editors[2]), b => Assert.NotEqual(0, Ink(b, Rectangle.Inflate(b.ClientRectangle, -4, -4))));
             // the date picked in the calendar the ellipsis opens on this month: a double click where the day is drawn
             All<Button>(editors[2]).Single(b => b.Text == "...").PerformClick();
-            var days = All<Control>(Field<Form>(editors[2], "popupForm", typeof(PopupBaseEdit))).Single(c => c.GetType().Name == "MonthView");
+            var popup = Field<Form>(editors[2], "popupForm", typeof(PopupBaseEdit));
+            var days = All<Control>(popup).Single(c => c.GetType().Name == "MonthView");
             var date = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day == 17 ? 18 : 17);
             int index = ((int)date.AddDays(1 - date.Day).DayOfWeek - (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek + 7) % 7 + date.Day - 1;
             var day = new Rectangle(index % 7 * days.Width / 7, (index / 7 + 2) * days.Height / 8, days.Width / 7, days.Height / 8);
             Assert.NotEqual(0, Ink(days, day));
+            // a day clicked, then Cancel: the popup opens again with no date, marking today, which OK takes
+            Mouse(days, "OnMouseDown", day.Location + new Size(4, 4));
+            All<Button>(popup).Single(b => b.Text == "Cancel").PerformClick();
+            All<Button>(editors[2]).Single(b => b.Text == "...").PerformClick();
+            Assert.Equal(DateTime.Today, Call(days, "get_SelectionStart"));
             Mouse(days, "OnMouseDown", day.Location + new Size(4, 4));
             Mouse(days, "OnMouseDoubleClick", day.Location + new Size(4, 4));
             ((BaseEdit)editors[3]).EditValue = new CustomComboBoxItem { Value = true };

@@ -61,6 +61,8 @@ namespace DevExpress.XtraEditors.Calendar
                         month.SelectionStart = value.Date;
                         time.Value = value;
                     }
+                    else
+                        month.SelectionStart = DateTime.Today;   // no date: today is marked, as OK takes it
                 }
                 finally
                 {

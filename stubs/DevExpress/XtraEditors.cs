@@ -304,6 +304,7 @@ namespace DevExpress.XtraEditors
                     Enabled = button.Enabled,
                     Dock = DockStyle.Right,
                     Width = button.Width > 0 ? button.Width : 20,
+                    Padding = new Padding(-2),   // Mono draws no text where a line does not fit within its 4-pixel margin
                     TabStop = false
                 };
                 control.Click += (sender, e) => OnEditorButtonClick(button);

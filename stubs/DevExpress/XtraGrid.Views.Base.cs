@@ -119,6 +119,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (e.KeyCode == Keys.F2)
                     ShowEditor();
             };
+            // a character typed on the current cell opens its editor, where it takes the place of the text
+            Grid.KeyPress += (sender, e) =>
+            {
+                if (!char.IsControl(e.KeyChar) && ActivateEditor(false) && (editor.TextBox ?? Grid.EditingControl) is TextBox box && !box.ReadOnly)
+                {
+                    box.SelectAll();
+                    box.SelectedText = e.KeyChar.ToString();
+                    e.Handled = true;
+                }
+            };
         }
 
         public event CellValueChangedEventHandler CellValueChanged;
@@ -480,7 +490,7 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             try
             {
-                Grid.CurrentCell = Grid[column.Index, focusedRowHandle];
+                Grid.SetCurrentCell(Grid[column.Index, focusedRowHandle]);
             }
             finally
             {
@@ -588,6 +598,32 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public Point CellBeforeMouseDown { get; private set; }
+
+        // Tab in a cell's editor goes on to the next cell, as on the grid
+        internal void TabToNextCell(Keys keyData)
+        {
+            ProcessTabKey(keyData);
+        }
+
+        // a current cell set in code is scrolled into sight as far as OnResize lets it
+        internal void SetCurrentCell(DataGridViewCell cell)
+        {
+            CurrentCell = cell;
+            OnResize(EventArgs.Empty);
+        }
+
+        // Mono keeps rows scrolled out of sight when the grid grows, and scrolls to a cell in the last column past where its scroll bar
+        // can go (blank space, the first columns hidden): the bars are brought back as far as the rows and columns beyond fill the grid,
+        // with the current row kept in sight
+        protected override void OnResize(EventArgs e)
+        {
+            int rows = Math.Max(1, (ClientSize.Height - ColumnHeadersHeight - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0)) / RowTemplate.Height);
+            int top = Math.Max(Math.Min(VerticalScrollBar.Value, (RowCount - rows) * RowTemplate.Height), (CurrentCellAddress.Y - rows + 1) * RowTemplate.Height);
+            VerticalScrollBar.Value = Math.Max(0, Math.Min(top, VerticalScrollBar.Maximum));
+            HorizontalScrollBar.Value = Math.Max(0, Math.Min(HorizontalScrollBar.Value,
+                RowHeadersWidth + Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) - ClientSize.Width + (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0)));
+            base.OnResize(e);
+        }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {

@@ -378,6 +378,9 @@ namespace DevExpress.XtraGrid
             this.owner = owner;
         }
 
+        // the open editor's text box
+        public TextBox TextBox => (edit as TextEdit)?.TextBox;
+
         public bool Open(RepositoryItem item, Rectangle bounds, object value, Action<object> commit)
         {
             Close(true);
@@ -402,6 +405,8 @@ namespace DevExpress.XtraGrid
                     {
                         Close(e.KeyCode != Keys.Escape);
                         owner.Focus();
+                        if (e.KeyCode == Keys.Tab)
+                            (owner as ViewGrid)?.TabToNextCell(e.KeyData);
                     }
                 };
             }
