@@ -84,11 +84,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
             // Mono measures a '&' as a mnemonic prefix: a column is widened to such a text as DataHelper.PaintText draws it
-            int first = Math.Max(Grid.FirstDisplayedScrollingRowIndex, 0);
             foreach (DataGridViewColumn column in Grid.Columns)
-                for (int row = first; row < first + Grid.DisplayedRowCount(true); row++)
-                    if (Grid[column.Index, row].FormattedValue is string text && text.IndexOf('&') >= 0)
-                        column.Width = Math.Max(column.Width, TextRenderer.MeasureText(text, Grid[column.Index, row].InheritedStyle.Font, Size.Empty, TextFormatFlags.NoPrefix).Width + 2);
+                foreach (DataGridViewCell cell in Enumerable.Range(0, Grid.DisplayedRowCount(true)).Select(row => Grid[column.Index, row]))
+                    if (cell.FormattedValue is string text && text.IndexOf('&') >= 0)
+                        column.Width = Math.Max(column.Width, TextRenderer.MeasureText(text, cell.InheritedStyle.Font, Size.Empty, TextFormatFlags.NoPrefix).Width + 2);
         }
 
         public void ShowPrintPreview()
