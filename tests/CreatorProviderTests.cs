@@ -174,13 +174,14 @@ public class CreatorProviderTests
                 Application.DoEvents();
             }
             // each value shows above the display names of the focused one
-            Assert.Equal(3, Grid(Field<GridView>(page, "gvParamProposalsConsts")).DisplayedRowCount(false));
+            var constants = Field<GridView>(page, "gvParamProposalsConsts");
+            Assert.Equal(3, Grid(constants).DisplayedRowCount(false));
             // the window made smaller with the last value in sight, then large again: all three show again
             main.Height -= 150;
-            Field<GridView>(page, "gvParamProposalsConsts").FocusedRowHandle = 0;
-            Field<GridView>(page, "gvParamProposalsConsts").FocusedRowHandle = 2;
+            constants.FocusedRowHandle = 0;
+            constants.FocusedRowHandle = 2;
             main.Height += 150;
-            Assert.Equal(3, Grid(Field<GridView>(page, "gvParamProposalsConsts")).DisplayedRowCount(false));
+            Assert.Equal(3, Grid(constants).DisplayedRowCount(false));
             var consts = (DataTable)Field<DevExpress.XtraGrid.GridControl>(page, "gcParamProposalsConsts").DataSource;
             ((DataTable)consts.GetType().GetProperty("DisplayNamesTable", Any).GetValue(consts)).Rows[1]["Text"] = "one";
             for (int i = 0; i < 2; i++)

@@ -68,13 +68,15 @@ public class CreatorSettingsTests
         return message;
     }
 
+    // the text box of the cell editor open on the view
+    static TextBox Editor(GridView view) => Field<TextBox>(Grid(view).Controls.OfType<TextEdit>().Single(e => e.Visible), "TextBox", typeof(TextEdit));
+
     // clicks the cell twice (its editor opens) and types the text into the editor, which it returns
     static TextBox Type(GridView view, int row, string field, string text)
     {
         ClickCell(view, row, field);
         ClickCell(view, row, field);
-        var grid = Grid(view);
-        var box = Field<TextBox>(grid.Controls.OfType<TextEdit>().Single(e => e.Visible), "TextBox", typeof(TextEdit));
+        var box = Editor(view);
         box.Text = text;
         return box;
     }
@@ -177,7 +179,7 @@ public class CreatorSettingsTests
         // a name typed, Tab, then a comment typed: the first key opens the comment's editor and goes into it
         Press(Type(profiles, 1, "Name", "Test"), Keys.Tab);
         Raise(Grid(profiles), "OnKeyPress", new KeyPressEventArgs('l'));
-        var comment = Field<TextBox>(Grid(profiles).Controls.OfType<TextEdit>().Single(e => e.Visible), "TextBox", typeof(TextEdit));
+        var comment = Editor(profiles);
         comment.SelectedText = "ocal";
         Press(comment, Keys.Enter);
         Assert.Equal("Test local", project.ProjectConfig.ConnectionProfiles[1].Name + " " + project.ProjectConfig.ConnectionProfiles[1].Comment);
