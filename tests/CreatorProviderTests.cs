@@ -176,11 +176,15 @@ public class CreatorProviderTests
             // each value shows above the display names of the focused one
             var constants = Field<GridView>(page, "gvParamProposalsConsts");
             Assert.Equal(3, Grid(constants).DisplayedRowCount(false));
-            // the window made smaller with the last value in sight, then large again: all three show again
-            main.Height -= 150;
-            constants.FocusedRowHandle = 0;
+            // the window made smaller: the focused last value stays in sight, and a click on the value above it leaves the rows where they
+            // are; large again, all three show again
             constants.FocusedRowHandle = 2;
-            main.Height += 150;
+            main.Height -= 70;
+            var above = Grid(constants).GetCellDisplayRectangle(0, 1, false);
+            Assert.Equal((2, 0), (Grid(constants).DisplayedRowCount(false), Grid(constants).GetCellDisplayRectangle(0, 2, false).Y - above.Bottom));
+            ClickCell(constants, 1, "ParamValue");
+            Assert.Equal((1, above.Y), (constants.FocusedRowHandle, Grid(constants).GetCellDisplayRectangle(0, 1, false).Y));
+            main.Height += 70;
             Assert.Equal(3, Grid(constants).DisplayedRowCount(false));
             var consts = (DataTable)Field<DevExpress.XtraGrid.GridControl>(page, "gcParamProposalsConsts").DataSource;
             ((DataTable)consts.GetType().GetProperty("DisplayNamesTable", Any).GetValue(consts)).Rows[1]["Text"] = "one";

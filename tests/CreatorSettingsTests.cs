@@ -30,20 +30,6 @@ public class CreatorSettingsTests
 
     static GridView View(ucBase page, string name) => Field<GridView>(page, name);
 
-    // a left click on the cell as a user does it (the grid takes the focus, mouse down and up on the grid)
-    static void ClickCell(GridView view, int row, string field)
-    {
-        var grid = Grid(view);
-        var column = grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field);
-        var r = grid.GetCellDisplayRectangle(column.Index, row, false);
-        var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-        grid.Focus();
-        Raise(grid, "OnMouseDown", e);
-        Raise(grid, "OnMouseUp", e);
-        Raise(grid, "OnMouseClick", e);
-        Application.DoEvents();
-    }
-
     // clicks the value cell (its editor opens), then the editor's "..." button; the connection string editor does the action
     static void EditValue(GridView values, int row, Action<frmEditConnectionString> act)
     {
@@ -117,6 +103,9 @@ public class CreatorSettingsTests
         Assert.Equal("English,German", Text(languages, "LanguageName"));
         Assert.Equal(new[] { "en", "de" }, project.ProjectConfig.Languages.Select(l => l.Id.ToString()));
         ClickCell(languages, 0, "LanguageName");
+        // the name has no setter: a key typed on it opens no editor
+        Raise(Grid(languages), "OnKeyPress", new KeyPressEventArgs('x'));
+        Assert.False(Grid(languages).IsCurrentCellInEditMode);
         Click(page, "btnProjectConfigLanguagesDown");
         Assert.Equal("German,English", Text(languages, "LanguageName"));
 
@@ -224,11 +213,14 @@ public class CreatorSettingsTests
         // Enter writes a typed value and stays in the row
         Press(Type(strings, 0, "Comment", "MariaDB"), Keys.Enter);
         Assert.Equal("MariaDB/0", db.Comment + "/" + strings.FocusedRowHandle);
-        // a value confirmed, another string and back: the values show from the first column, the focused one being the wide last one
+        // a value confirmed, another string and back: the values show from the first column, the focused one being the wide last one;
+        // the columns fill the grid (within its border), profile and language keeping their widths, the value (with its "..." button) the rest
         Press(Type(values, 0, "Value", Maria + ";Pooling=false"), Keys.Enter);
         ClickCell(strings, 1, "Name");
         ClickCell(strings, 0, "Name");
-        Assert.NotEqual(0, Grid(values).GetColumnDisplayRectangle(0, false).Width);
+        var shown = Grid(values);
+        Assert.Equal((150, 120, shown.ClientSize.Width - 1), (shown.GetColumnDisplayRectangle(0, false).Width, shown.GetColumnDisplayRectangle(1, false).Width,
+            shown.GetColumnDisplayRectangle(2, false).Right));
         ClickCell(strings, 1, "Name");
         Click(page, "btnProjectConfigConnectionStringValuesAdd");
         SetCell(values, 0, "LanguageSpecificName", "German");

@@ -170,6 +170,20 @@ internal static class Driver
     // the DataGridView the stand-in view shows its rows in
     internal static DataGridView Grid(GridView view) => (DataGridView)typeof(ColumnView).GetField("Grid", Any).GetValue(view);
 
+    // a left click on the cell as a user does it (the grid takes the focus, mouse down and up on the grid)
+    internal static void ClickCell(GridView view, int row, string field)
+    {
+        var grid = Grid(view);
+        var column = grid.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == field);
+        var r = grid.GetCellDisplayRectangle(column.Index, row, false);
+        var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+        grid.Focus();
+        Raise(grid, "OnMouseDown", e);
+        Raise(grid, "OnMouseUp", e);
+        Raise(grid, "OnMouseClick", e);
+        Application.DoEvents();
+    }
+
     // a right click on the cell (row -1: the column header); the menu the view builds is taken before it pops up and the item at the
     // path clicked as the popup's item would be
     internal static void GridMenu(GridView view, int column, int row, params string[] path)

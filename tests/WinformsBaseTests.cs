@@ -118,6 +118,9 @@ public class WinformsBaseTests
     public void ReportGridsShowTheDataTreeAndRestoreSavedLayouts()
     {
         var data = Data();
+        // a screen of customers between the first one and the one holding '&', and one after it
+        data.Customers.InsertRange(1, Enumerable.Range(0, 40).Select(i => new Customer { Name = "Customer " + i }));
+        data.Customers.Add(new Customer { Name = "Zed" });
         var layouts = new Layouts();
         using (var form = new Form())
         {
@@ -129,10 +132,11 @@ public class WinformsBaseTests
             Assert.Equal(new object[] { data.Customers[0], data.Customers[1] }, new[] { gv.GetRow(0), gv.GetRow(1) });
             Assert.False(gv.Columns.ColumnByFieldName("Address").Visible);
             Assert.Same(data.Totals, ((GridView)gcs[1].MainView).GetRow(0));
-            // the columns' best fit shows a name holding '&' whole: as much ink as the name drawn with room to spare
+            // the columns' best fit shows a name holding '&' whole, on a later screen too: as much ink as the name drawn with room to spare
             var shown = Grid(gv);
-            var cell = shown.GetCellDisplayRectangle(0, 1, false);
-            Assert.Equal(Ink(shown, cell, g => TextRenderer.DrawText(g, data.Customers[1].Name, shown.Rows[1].Cells[0].InheritedStyle.Font, new Rectangle(cell.X, cell.Y, 1000, cell.Height - 2),
+            gv.MoveLast();
+            var cell = shown.GetCellDisplayRectangle(0, 41, false);
+            Assert.Equal(Ink(shown, cell, g => TextRenderer.DrawText(g, data.Customers[41].Name, shown.Rows[41].Cells[0].InheritedStyle.Font, new Rectangle(cell.X, cell.Y, 1000, cell.Height - 2),
                 Color.Black, TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter)), Ink(shown, cell));
 
             gv.SetMasterRowExpanded(0, true);

@@ -110,7 +110,12 @@ namespace DevExpress.XtraGrid.Views.Base
             Grid.CurrentCellChanged += Grid_CurrentCellChanged;
             Grid.CellClick += Grid_CellClick;
             Grid.MouseDown += (sender, e) => RaiseMouseDown(e);
-            Grid.ColumnWidthChanged += (sender, e) => ColumnAt(e.Column.Index)?.SetShownWidth(e.Column.Width);
+            // a column sharing the grid's width keeps its own width as its share
+            Grid.ColumnWidthChanged += (sender, e) =>
+            {
+                if (e.Column.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill)
+                    ColumnAt(e.Column.Index)?.SetShownWidth(e.Column.Width);
+            };
             Grid.DataError += (sender, e) => e.ThrowException = false;
             // appearances and formats change without notice (e.g. in a dialog): the grid shows them when it gets the focus back
             Grid.GotFocus += (sender, e) => Grid.Invalidate();
@@ -298,9 +303,16 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return false; }
         }
 
+        // the columns share the grid's width, each as wide as its width's share, but for those of a fixed width
+        internal virtual bool ColumnAutoWidth
+        {
+            get { return false; }
+        }
+
+        // a read-only field's cell takes no value
         internal virtual bool CanEdit(GridColumn column)
         {
-            return column.OptionsColumn.AllowEdit;
+            return column.OptionsColumn.AllowEdit && !(column.FieldName != null && fields?.Find(column.FieldName, false)?.IsReadOnly == true);
         }
 
         // after the rows changed or another row got the focus
@@ -414,6 +426,11 @@ namespace DevExpress.XtraGrid.Views.Base
                     shown.SortMode = DataGridViewColumnSortMode.NotSortable;
                     if (column.Width > 0)
                         shown.Width = column.Width;
+                    if (ColumnAutoWidth && !column.OptionsColumn.FixedWidth)
+                    {
+                        shown.FillWeight = shown.Width;
+                        shown.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    }
                     Grid.Columns.Add(shown);
                 }
                 if (focusedColumn == null || !Grid.Columns.Cast<DataGridViewColumn>().Any(c => c.Tag == focusedColumn))
@@ -584,6 +601,9 @@ namespace DevExpress.XtraGrid.Views.Base
     // the grid of a view; it notes which cell was current when the mouse went down
     internal class ViewGrid : DataGridView
     {
+        private int topRow;
+        private bool resizing;
+
         public ViewGrid()
         {
             VirtualMode = true;
@@ -612,17 +632,32 @@ namespace DevExpress.XtraGrid.Views.Base
             OnResize(EventArgs.Empty);
         }
 
-        // Mono keeps rows scrolled out of sight when the grid grows, and scrolls to a cell in the last column past where its scroll bar
-        // can go (blank space, the first columns hidden): the bars are brought back as far as the rows and columns beyond fill the grid,
-        // with the current row kept in sight
+        // Mono shows the rows from where its scroll bar is, whose value it drops while the grid is grown for a moment and whose range it
+        // sets only when it paints, and it scrolls to a cell in the last column past where the bar can go (blank space, the first columns
+        // hidden): the grid shows the rows from the one the user or the current cell scrolled to, as far as those beyond fill it, with the
+        // current row in sight, and the columns as far as those beyond fill it
         protected override void OnResize(EventArgs e)
         {
             int rows = Math.Max(1, (ClientSize.Height - ColumnHeadersHeight - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0)) / RowTemplate.Height);
-            int top = Math.Max(Math.Min(VerticalScrollBar.Value, (RowCount - rows) * RowTemplate.Height), (CurrentCellAddress.Y - rows + 1) * RowTemplate.Height);
-            VerticalScrollBar.Value = Math.Max(0, Math.Min(top, VerticalScrollBar.Maximum));
+            int top = Math.Max(0, Math.Min(topRow, RowCount - rows));
+            if (CurrentCellAddress.Y >= 0 && (CurrentCellAddress.Y < top || CurrentCellAddress.Y >= top + rows))
+                topRow = top = CurrentCellAddress.Y < top ? CurrentCellAddress.Y : CurrentCellAddress.Y - rows + 1;
+            resizing = true;
+            VerticalScrollBar.Maximum = RowCount * RowTemplate.Height;    // Mono sets them only when it paints
+            VerticalScrollBar.LargeChange = rows * RowTemplate.Height;
+            VerticalScrollBar.Value = top * RowTemplate.Height;
             HorizontalScrollBar.Value = Math.Max(0, Math.Min(HorizontalScrollBar.Value,
                 RowHeadersWidth + Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) - ClientSize.Width + (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0)));
             base.OnResize(e);
+            resizing = false;
+        }
+
+        // the user, the mouse wheel or the current cell scrolled the rows
+        protected override void OnScroll(ScrollEventArgs e)
+        {
+            if (!resizing)
+                topRow = VerticalScrollingOffset / RowTemplate.Height;
+            base.OnScroll(e);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -30,6 +30,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
+            OptionsView = new GridOptionsView(this);
             // a right click on a row's cell shows the row menu, on a column's header the column menu (Mono raises no CellMouseClick there)
             Grid.CellMouseClick += (sender, e) =>
             {
@@ -71,7 +72,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
-        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsView OptionsView { get; }
         public Rectangle CustomizationFormBounds { get; set; }
 
         // this stand-in has no customization form
@@ -85,7 +86,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
             // Mono measures a '&' as a mnemonic prefix: a column is widened to such a text as DataHelper.PaintText draws it
             foreach (DataGridViewColumn column in Grid.Columns)
-                foreach (DataGridViewCell cell in Enumerable.Range(0, Grid.DisplayedRowCount(true)).Select(row => Grid[column.Index, row]))
+                foreach (DataGridViewCell cell in Enumerable.Range(0, Grid.RowCount).Select(row => Grid[column.Index, row]))
                     if (cell.FormattedValue is string text && text.IndexOf('&') >= 0)
                         column.Width = Math.Max(column.Width, TextRenderer.MeasureText(text, cell.InheritedStyle.Font, Size.Empty, TextFormatFlags.NoPrefix).Width + 2);
         }
@@ -175,6 +176,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override bool AllowColumnMoving
         {
             get { return OptionsCustomization.AllowColumnMoving; }
+        }
+
+        internal override bool ColumnAutoWidth
+        {
+            get { return OptionsView.ColumnAutoWidth; }
         }
 
         internal override bool CanEdit(GridColumn column)
@@ -354,7 +360,24 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsView
     {
-        public bool ColumnAutoWidth { get; set; }
+        private readonly GridView view;
+        private bool columnAutoWidth = true;
+
+        internal GridOptionsView(GridView view)
+        {
+            this.view = view;
+        }
+
+        public bool ColumnAutoWidth
+        {
+            get { return columnAutoWidth; }
+            set
+            {
+                columnAutoWidth = value;
+                view.ColumnsChanged();
+            }
+        }
+
         public bool RowAutoHeight { get; set; }
         public bool ShowFooter { get; set; }
         public bool ShowGroupPanel { get; set; }
