@@ -175,17 +175,18 @@ public class CreatorProviderTests
             }
             // each value shows above the display names of the focused one
             var constants = Field<GridView>(page, "gvParamProposalsConsts");
-            Assert.Equal(3, Grid(constants).DisplayedRowCount(false));
+            var rows = Grid(constants);
+            Assert.Equal(3, rows.DisplayedRowCount(false));
             // the window made smaller: the focused last value stays in sight, and a click on the value above it leaves the rows where they
             // are; large again, all three show again
             constants.FocusedRowHandle = 2;
             main.Height -= 70;
-            var above = Grid(constants).GetCellDisplayRectangle(0, 1, false);
-            Assert.Equal((2, 0), (Grid(constants).DisplayedRowCount(false), Grid(constants).GetCellDisplayRectangle(0, 2, false).Y - above.Bottom));
+            var above = rows.GetCellDisplayRectangle(0, 1, false);
+            Assert.Equal((2, 0), (rows.DisplayedRowCount(false), rows.GetCellDisplayRectangle(0, 2, false).Y - above.Bottom));
             ClickCell(constants, 1, "ParamValue");
-            Assert.Equal((1, above.Y), (constants.FocusedRowHandle, Grid(constants).GetCellDisplayRectangle(0, 1, false).Y));
+            Assert.Equal((1, above.Y), (constants.FocusedRowHandle, rows.GetCellDisplayRectangle(0, 1, false).Y));
             main.Height += 70;
-            Assert.Equal(3, Grid(constants).DisplayedRowCount(false));
+            Assert.Equal(3, rows.DisplayedRowCount(false));
             var consts = (DataTable)Field<DevExpress.XtraGrid.GridControl>(page, "gcParamProposalsConsts").DataSource;
             ((DataTable)consts.GetType().GetProperty("DisplayNamesTable", Any).GetValue(consts)).Rows[1]["Text"] = "one";
             for (int i = 0; i < 2; i++)

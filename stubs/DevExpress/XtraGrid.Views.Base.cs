@@ -233,7 +233,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
-            PropertyDescriptor field = column?.FieldName == null ? null : fields?.Find(column.FieldName, false);
+            PropertyDescriptor field = Field(column);
             object row = GetRow(rowHandle);
             if (field == null || row == null)
                 return;
@@ -312,7 +312,7 @@ namespace DevExpress.XtraGrid.Views.Base
         // a read-only field's cell takes no value
         internal virtual bool CanEdit(GridColumn column)
         {
-            return column.OptionsColumn.AllowEdit && !(column.FieldName != null && fields?.Find(column.FieldName, false)?.IsReadOnly == true);
+            return column.OptionsColumn.AllowEdit && Field(column)?.IsReadOnly != true;
         }
 
         // after the rows changed or another row got the focus
@@ -444,9 +444,14 @@ namespace DevExpress.XtraGrid.Views.Base
             OnColumnsBuilt();
         }
 
+        private PropertyDescriptor Field(GridColumn column)
+        {
+            return column?.FieldName == null ? null : fields?.Find(column.FieldName, false);
+        }
+
         private Type FieldType(GridColumn column)
         {
-            Type type = column.FieldName == null ? null : fields?.Find(column.FieldName, false)?.PropertyType;
+            Type type = Field(column)?.PropertyType;
             return type == null ? typeof(object) : Nullable.GetUnderlyingType(type) ?? type;
         }
 
