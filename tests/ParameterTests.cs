@@ -25,6 +25,7 @@ public class ParameterTests
       <Proposal ParamValue='2'><DisplayNames><DisplayName Language='en' Text='South'/></DisplayNames></Proposal>
       <Proposal ParamValue='3'><DisplayNames><DisplayName Language='en' Text='West'/></DisplayNames></Proposal></Constants></Proposals></ParameterInt32>
   <ParameterString Name='Code' Nullable='true' IsUIVisible='true' MaxInputLen='10' TurnEmptyOrWhitespaceToNull='true'/>
+  <ParameterString Name='Memo' Nullable='false' IsUIVisible='true' MaxInputLen='10' TurnEmptyOrWhitespaceToNull='false'/>
   <ParameterDate Name='From' Nullable='false' IsUIVisible='true' Default='2020-01-31'/>
 </Parameters></DataProvider>";
 
@@ -79,8 +80,13 @@ public class ParameterTests
         n.ValueObject = "";
         Assert.True(n.IsNull);
         Assert.Equal("NULL", n.GetCurrentValueAsSqlLiteral(true));
-        var s = new ParameterString("S", CultureInfo.InvariantCulture) { TurnEmptyOrWhitespaceToNull = true, ValueObject = "  " };
+        var s = new ParameterString("S", CultureInfo.InvariantCulture) { Nullable = true, TurnEmptyOrWhitespaceToNull = true, ValueObject = "  " };
         Assert.True(s.IsNull);
+        // a String parameter that is not nullable holds the empty string instead of NULL
+        var e = new ParameterString("E", CultureInfo.InvariantCulture) { TurnEmptyOrWhitespaceToNull = true, ValueObject = "  " };
+        Assert.False(e.IsNull);
+        Assert.Equal("''", e.GetCurrentValueAsSqlLiteral(true));
+        Assert.Throws<InvalidOperationException>(() => e.SetNull());
         var d = new ParameterDecimal("D", CultureInfo.InvariantCulture);
         Assert.False(d.IsNull);
         Assert.Throws<InvalidOperationException>(() => d.SetNull());
@@ -119,6 +125,7 @@ public class ParameterTests
         restored.ApplySerializedParameterValues(doc);
         Assert.Equal(new[] { 0, 2 }, restored["Region"].ProposalMultiSelection);
         Assert.Equal("x'y", restored["Code"].ValueObject);
+        Assert.Equal("", restored["Memo"].ValueObject);         // left empty, it is saved and loaded back as the empty string
 
         // a single selection restores the proposal's value, not the saved text
         restored.ApplySerializedParameterValues(XDocument.Parse("<Parameters><Parameter Name='Rate'>0.50</Parameter><Parameter Name='Region' SetNull='true'/></Parameters>"));

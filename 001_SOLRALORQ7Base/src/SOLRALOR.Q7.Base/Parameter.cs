@@ -321,6 +321,8 @@ namespace SOLRALOR.Q7.Base
 
 		public override void SetNull()
 		{
+			if (!Nullable)
+				base.SetNull();
 			Value = null;
 		}
 
@@ -333,6 +335,7 @@ namespace SOLRALOR.Q7.Base
 
 		public override string Value
 		{
+			get { return base.Value ?? (Nullable ? null : String.Empty); }
 			set
 			{
 				base.Value = TurnEmptyOrWhitespaceToNull && String.IsNullOrWhiteSpace(value) ? null : value;
