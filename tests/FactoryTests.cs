@@ -16,7 +16,7 @@ public class FactoryTests
     const string ShopsId = "{5B0E8C1A-2F4D-4E6B-9A7C-3D1F0E2B4A68}", BadId = "{9C2D4E6F-8A1B-4C3D-8E5F-7A9B1C3D5E70}";
 
     // A project with one generated assembly: "Shops" (parameters with dependent SQL proposals, validation,
-    // master class with a child mapped to a parent column, a computed property) and "Bad" (SQL on a missing table).
+    // master class with a child mapped to a parent column, a computed property on each) and "Bad" (SQL on a missing table).
     const string Config = @"<ProjectConfig Version='1' xmlns='urn:CalmetroProj_V1'>
 <Languages><Language Id='en' ProjectTitle='Factory test' /></Languages>
 <ConnectionProfiles><ConnectionProfile Name='Default' /></ConnectionProfiles>
@@ -46,7 +46,8 @@ public class FactoryTests
     <SQL><ParameterMappings><MapParentColumnToParameter ColumnNumber='0' ParameterName='ShopId' /></ParameterMappings>
      <Command TimeoutSeconds='30' EscapeSequence='$'>SELECT POS, AMOUNT FROM Q7F_SALE WHERE SHOP_ID = @ShopId ORDER BY POS</Command>
      <Columns><Column Number='0' Name='POS' CLRType='System.Int32' Nullable='false' /><Column Number='1' Name='AMOUNT' CLRType='System.Decimal' Nullable='false' /></Columns></SQL>
-    <Properties><DataProperty Name='Pos' ColumnNumber='0' Nullable='false' /><DataProperty Name='Amount' ColumnNumber='1' Nullable='false' /></Properties>
+    <Properties><DataProperty Name='Pos' ColumnNumber='0' Nullable='false' /><DataProperty Name='Amount' ColumnNumber='1' Nullable='false' />
+     <ComputedProperty Name='PosText' BasedOn='Pos'><ValueTranslations><ValueTranslation Value='1'><Text Language='en' Text='first' /></ValueTranslation></ValueTranslations></ComputedProperty></Properties>
    </Class></Class></DataClasses>
  </DataProvider>
  <DataProvider Id='{{9C2D4E6F-8A1B-4C3D-8E5F-7A9B1C3D5E70}}' Comment='Bad'>
@@ -99,8 +100,8 @@ public class FactoryTests
                         Assert.Equal(new[] { "Alpha", "Beta" }, ps[1].ValueProposalDisplayNames);
 
                         dynamic data = provider.ProvideReportData(null);
-                        Assert.Equal(new[] { "Alpha open 1:10.50 2:20.00", "Beta closed" }, ((IEnumerable)data.Shop).Cast<dynamic>().Select(s => (string)(s.Name + " " + s.StateText
-                            + string.Concat(((IEnumerable)s.Sale).Cast<dynamic>().Select(x => " " + x.Pos + ":" + ((decimal)x.Amount).ToString("0.00", CultureInfo.InvariantCulture))))));
+                        Assert.Equal(new[] { "Alpha open first:10.50 2:20.00", "Beta closed" }, ((IEnumerable)data.Shop).Cast<dynamic>().Select(s => (string)(s.Name + " " + s.StateText
+                            + string.Concat(((IEnumerable)s.Sale).Cast<dynamic>().Select(x => " " + x.PosText + ":" + ((decimal)x.Amount).ToString("0.00", CultureInfo.InvariantCulture))))));
 
                         string message;
                         ps[0].ValueObject = 9;

@@ -1317,7 +1317,7 @@ namespace SOLRALOR.Q7.Base
         {
             string class_name = dataObject.GetType().Name;
             string source_string = Convert.ToString(sourceValue, CultureInfo.InvariantCulture);
-            DataClassDescription dcd = dataClassRootDescriptions.Find(d => d.Name == class_name);
+            DataClassDescription dcd = dataClassRootDescriptions.Select(d => d.FindDataClassDescription(class_name)).FirstOrDefault(d => d != null);
             if (dcd != null)
             {
                 ComputedProperty cp = dcd.ComputedProperties.FirstOrDefault(p => p.Name == targetPropertyName);
