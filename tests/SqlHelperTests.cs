@@ -24,6 +24,7 @@ public class SqlHelperTests
     [InlineData("{$if Since}s{$else}{$if code && !since}c={$value Code}{$else}x{$endif}{$endif}", "c='O''B'")]
     [InlineData("{$if (Since || Code) && !(Region && Since)}y{$else}n{$endif};{$value Since}", "y;NULL")]
     [InlineData("{$if Since}s{$endif}{$if Region}r{$else}e{$endif}", "r")]
+    [InlineData("{$if Code || Since && Region && Since}y{$else}n{$endif}", "y")]
     public void ResolvesConditionalsAndValues(string sql, string expected)
     {
         Assert.Equal(expected, SqlHelper.ResolveConditionals(sql, false, Parameters()));

@@ -93,6 +93,7 @@ namespace SOLRALOR.Q7.Base
                     {
                         exp = exp.Replace(pair.Key, pair.Value);
                         foundExpression = true;
+                        break;
                     }
                 }
                 if (!foundExpression)
