@@ -322,6 +322,7 @@ namespace SOLRALOR.Q7.ReportCreator {
             conf2.Language = conf.Language;
             conf2.UsageHint = conf.UsageHint;
             conf2.Title = conf.Title;
+            conf2.ExtraInfo = conf.ExtraInfo;
             conf2.LanguageSpecified = conf.LanguageSpecified;
 
             var configList = this.tReportBase.Configuration.ToList<tReportBaseConfiguration>();
