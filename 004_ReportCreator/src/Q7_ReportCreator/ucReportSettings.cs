@@ -99,7 +99,7 @@ namespace SOLRALOR.Q7.ReportCreator
             else if (sender == luDataProviderClass)
             {
                 UIDataProviderClassReference uidpcr = (UIDataProviderClassReference)luDataProviderClass.EditValue;
-                if (uidpcr.Id != uiReportBase.DataProviderClassReference.Id)
+                if (uidpcr != null && uidpcr.Id != uiReportBase.DataProviderClassReference.Id)
                 {
                     uiReportBase.DataProviderClassReference = uidpcr;
                     if (!dataProviderChanged)
