@@ -14,7 +14,7 @@ public class CreatorTests
     [Fact]
     public void MainWindowStartsLockedBehindTheLicenceDialog()
     {
-        // started as from a shell, with an absolute project path (the licence check decides whether it is opened)
+        // started as from a shell, with a project path relative to the shell's directory (the licence check decides whether it is opened)
         string projectFile = Path.GetTempFileName(), startPath = null, directory = Environment.CurrentDirectory;
         frmMain main = null;
         T Field<T>(string name) => (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
@@ -47,8 +47,9 @@ public class CreatorTests
         try
         {
             timer.Start();
+            Environment.CurrentDirectory = Path.GetDirectoryName(projectFile);
             typeof(frmMain).Assembly.GetType("SOLRALOR.Q7.ReportCreator.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
-                .Invoke(null, new object[] { new[] { "/FixedCulture", projectFile } });
+                .Invoke(null, new object[] { new[] { "/FixedCulture", Path.GetFileName(projectFile) } });
         }
         finally
         {

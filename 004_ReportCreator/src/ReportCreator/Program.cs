@@ -76,6 +76,11 @@ namespace SOLRALOR.Q7.ReportCreator
                 DevExpress.UserSkins.BonusSkins.Register();
                 DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle("Lilian");
 
+                if (!string.IsNullOrEmpty(projectPathAndFileName))
+                {
+                    projectPathAndFileName = Path.GetFullPath(projectPathAndFileName);
+                }
+
                 Directory.SetCurrentDirectory(Path.GetDirectoryName(Application.ExecutablePath));
 
                 Application.Run(new frmMain(projectPathAndFileName, fixedCulture));
