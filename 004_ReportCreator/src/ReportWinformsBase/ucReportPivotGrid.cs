@@ -167,7 +167,10 @@ namespace SOLRALOR.Q7.ReportCreator
 			{
                 if (tpData.Controls.Count > 0)
                 {
+                    var oldControl = tpData.Controls[0];
+                    (oldControl as ucReportPivotGrids)?.PrepareForClose();
                     tpData.Controls.RemoveAt(0);
+                    oldControl.Dispose();
                 }
 
                 if (!providerBase.ValidateParameters(out string message))
