@@ -399,20 +399,28 @@ namespace SOLRALOR.Q7.ReportCreator
             {
                 DbConnectionStringBuilder dbConStr = null;
 
-                switch (connString.Type)
+                try
                 {
-                    case tConnectionStringType.SqlClient:
-                        dbConStr = new SqlConnectionStringBuilder(connVal.Value);
-                        break;
-                    case tConnectionStringType.Devart:
-                        dbConStr = new OracleConnectionStringBuilder(connVal.Value);
-                        break;
-                    case tConnectionStringType.Firebird:
-                        dbConStr = new FbConnectionStringBuilder(connVal.Value);
-                        break;
-                    case tConnectionStringType.MySQL:
-                        dbConStr = new MySqlConnectionStringBuilder(connVal.Value ?? string.Empty);
-                        break;
+                    switch (connString.Type)
+                    {
+                        case tConnectionStringType.SqlClient:
+                            dbConStr = new SqlConnectionStringBuilder(connVal.Value);
+                            break;
+                        case tConnectionStringType.Devart:
+                            dbConStr = new OracleConnectionStringBuilder(connVal.Value);
+                            break;
+                        case tConnectionStringType.Firebird:
+                            dbConStr = new FbConnectionStringBuilder(connVal.Value);
+                            break;
+                        case tConnectionStringType.MySQL:
+                            dbConStr = new MySqlConnectionStringBuilder(connVal.Value ?? string.Empty);
+                            break;
+                    }
+                }
+                catch (ArgumentException ex)
+                {
+                    MessageBox.Show(this, ex.Message, this.uiGeneral.Messages.WordError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 if (dbConStr != null)
