@@ -156,7 +156,14 @@ namespace SOLRALOR.Q7.ReportViewer
 			try
 			{
 				// remove already included czontrols
-				if (this.tpData.Controls.Count > 0) this.tpData.Controls.RemoveAt(0);
+				if (this.tpData.Controls.Count > 0)
+				{
+					Control oldCtrl = this.tpData.Controls[0];
+					ucReportGrids oldGrids = oldCtrl as ucReportGrids;
+					if (oldGrids != null) oldGrids.PrepareForClose();
+					this.tpData.Controls.RemoveAt(0);
+					oldCtrl.Dispose();
+				}
 
 				// are all settings valid?
 				string errMsg;
