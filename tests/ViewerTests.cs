@@ -177,7 +177,11 @@ public class ViewerTests : IClassFixture<ViewerTestProject>
         Assert.Contains("/FixedProject : User can't change project", usage);
 
         bool[] fixedBeforeLock = null;
-        Run(() => ProgramMain("/UICulture=de", "/Culture=de-CH", "/FixedUICulture", "/FixedConnProfile", "/FixedAppSettings", "/FixedProject", project.ProjectFile), main =>
+        Run(() =>
+        {
+            Environment.CurrentDirectory = project.Dir;
+            ProgramMain("/UICulture=de", "/Culture=de-CH", "/FixedUICulture", "/FixedConnProfile", "/FixedAppSettings", "/FixedProject", Path.GetFileName(project.ProjectFile));
+        }, main =>
         {
             Assert.Equal(("de", "de-CH"), (Thread.CurrentThread.CurrentUICulture.Name, Thread.CurrentThread.CurrentCulture.Name));
             Assert.Equal("&Projekt", Field<BarItem>(main, "miProject").Caption);

@@ -91,6 +91,11 @@ ReportViewer.exe [{0}=<culture name>] [{1}=<culture name>] [{2}] [{3}] [{4}] [{5
 				// http://documentation.devexpress.com/#WindowsForms/DevExpressLookAndFeelUserLookAndFeelSetSkinStyletopic
 				DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(@"Lilian");
 
+				if (!string.IsNullOrEmpty(projectPathAndFileName))
+				{
+					projectPathAndFileName = Path.GetFullPath(projectPathAndFileName);
+				}
+
 				Directory.SetCurrentDirectory(Path.GetDirectoryName(Application.ExecutablePath));
 
 				Application.Run(new frmMain(projectPathAndFileName, fixedUICulture, fixedCulture, fixedConnProfile, fixedAppSettings, fixedProject));
