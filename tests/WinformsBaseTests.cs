@@ -165,11 +165,20 @@ public class WinformsBaseTests
         {
             var gv = (GridView)All<GridControl>(ShowGrids(form, Data(), null)).First().MainView;
             var column = gv.Columns.ColumnByFieldName("Name");
+            // another column of the same format type shows its own format string
+            var other = gv.Columns.Cast<GridColumn>().First(c => c != column);
+            other.DisplayFormat.FormatType = FormatType.Numeric;
+            other.DisplayFormat.FormatString = "D4";
+            string otherFormatString = null;
             InDialog<frmCustomizeCells>(dialog =>
             {
                 All<Control>(dialog).Single(c => c.Name == "edCaption").Text = "Client";
                 ((ComboBoxEdit)All<Control>(dialog).Single(c => c.Name == "cbFormatType")).SelectedItem = FormatType.Numeric;
                 All<Control>(dialog).Single(c => c.Name == "cbFormatString").Text = "N2";
+                var selectedColumn = (ComboBoxEdit)All<Control>(dialog).Single(c => c.Name == "cbSelectedColumn");
+                selectedColumn.SelectedItem = other;
+                otherFormatString = All<Control>(dialog).Single(c => c.Name == "cbFormatString").Text;
+                selectedColumn.SelectedItem = column;
                 ((IButtonControl)dialog.AcceptButton).PerformClick();
             });
             var show = typeof(frmCustomizeCells).GetMethod("Show", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(GridView), typeof(GridColumn) }, null);
@@ -177,6 +186,7 @@ public class WinformsBaseTests
             Assert.Equal("Client", column.Caption);
             Assert.Equal(FormatType.Numeric, column.DisplayFormat.FormatType);
             Assert.Equal("N2", column.DisplayFormat.FormatString);
+            Assert.Equal("D4", otherFormatString);
         }
     }
 

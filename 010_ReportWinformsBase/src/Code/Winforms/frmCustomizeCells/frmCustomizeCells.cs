@@ -74,7 +74,11 @@ namespace SOLRALOR.Q7.ReportWinformsBase
             if (field != null) edCaption.Text = field.Caption;
 
             FormatInfo formatInfo = GetFormatInfo();
-            if (formatInfo != null) cbFormatType.SelectedItem = formatInfo.FormatType;
+            if (formatInfo != null)
+            {
+                if (Equals(cbFormatType.SelectedItem, formatInfo.FormatType)) cbFormatType_SelectedIndexChanged(cbFormatType, EventArgs.Empty);
+                else cbFormatType.SelectedItem = formatInfo.FormatType;
+            }
 
             AppearanceObject appearance = GetAppearanceObject();
             if (appearance != null)
