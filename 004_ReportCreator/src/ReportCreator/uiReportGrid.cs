@@ -132,7 +132,10 @@ namespace SOLRALOR.Q7.ReportCreator
 			{
 				if (tpData.Controls.Count > 0)
 				{
+					Control oldControl = tpData.Controls[0];
+					(oldControl as ReportWinformsBase.ucReportGrids)?.PrepareForClose();
 					tpData.Controls.RemoveAt(0);
+					oldControl.Dispose();
 				}
 
 				string hint;
