@@ -138,7 +138,13 @@ namespace SOLRALOR.Q7.ReportViewer
 			this.Cursor = Cursors.WaitCursor;
 			try
 			{
-				if (tpData.Controls.Count > 0) tpData.Controls.RemoveAt(0);
+				if (tpData.Controls.Count > 0)
+				{
+					Control oldControl = tpData.Controls[0];
+					(oldControl as ucReportPivotGrids)?.PrepareForClose();
+					tpData.Controls.RemoveAt(0);
+					oldControl.Dispose();
+				}
 
 				string strParametersInvalidMsg;
 				if (!this.providerBase.ValidateParameters(out strParametersInvalidMsg))
