@@ -37,7 +37,7 @@ namespace SOLRALOR.Q7.ReportCreator
             this.edName = new DevExpress.XtraEditors.TextEdit();
             this.lblComment = new DevExpress.XtraEditors.LabelControl();
             this.edComment = new DevExpress.XtraEditors.TextEdit();
-            this.groupControlmULTIPLICITY = new DevExpress.XtraEditors.GroupControl();
+            this.groupControlMultiplicity = new DevExpress.XtraEditors.GroupControl();
             this.cbxExaclyOne = new DevExpress.XtraEditors.CheckEdit();
             this.cbxZeroOrMany = new DevExpress.XtraEditors.CheckEdit();
             this.groupControlSQLCommand = new DevExpress.XtraEditors.GroupControl();
@@ -53,8 +53,8 @@ namespace SOLRALOR.Q7.ReportCreator
             this.flowLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.edComment.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupControlmULTIPLICITY)).BeginInit();
-            this.groupControlmULTIPLICITY.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControlMultiplicity)).BeginInit();
+            this.groupControlMultiplicity.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cbxExaclyOne.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbxZeroOrMany.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlSQLCommand)).BeginInit();
@@ -101,7 +101,7 @@ namespace SOLRALOR.Q7.ReportCreator
             this.flowLayoutPanel.Controls.Add(this.edName);
             this.flowLayoutPanel.Controls.Add(this.lblComment);
             this.flowLayoutPanel.Controls.Add(this.edComment);
-            this.flowLayoutPanel.Controls.Add(this.groupControlmULTIPLICITY);
+            this.flowLayoutPanel.Controls.Add(this.groupControlMultiplicity);
             this.flowLayoutPanel.Controls.Add(this.groupControlSQLCommand);
             this.flowLayoutPanel.Controls.Add(this.panelControl1);
             this.flowLayoutPanel.Name = "flowLayoutPanel";
@@ -133,14 +133,14 @@ namespace SOLRALOR.Q7.ReportCreator
             this.edComment.Name = "edComment";
             this.edComment.Properties.MaxLength = 1000;
             // 
-            // groupControlmULTIPLICITY
+            // groupControlMultiplicity
             // 
-            this.groupControlmULTIPLICITY.AppearanceCaption.Font = ((System.Drawing.Font)(resources.GetObject("groupControlmULTIPLICITY.AppearanceCaption.Font")));
-            this.groupControlmULTIPLICITY.AppearanceCaption.Options.UseFont = true;
-            this.groupControlmULTIPLICITY.Controls.Add(this.cbxExaclyOne);
-            this.groupControlmULTIPLICITY.Controls.Add(this.cbxZeroOrMany);
-            resources.ApplyResources(this.groupControlmULTIPLICITY, "groupControlmULTIPLICITY");
-            this.groupControlmULTIPLICITY.Name = "groupControlmULTIPLICITY";
+            this.groupControlMultiplicity.AppearanceCaption.Font = ((System.Drawing.Font)(resources.GetObject("groupControlMultiplicity.AppearanceCaption.Font")));
+            this.groupControlMultiplicity.AppearanceCaption.Options.UseFont = true;
+            this.groupControlMultiplicity.Controls.Add(this.cbxExaclyOne);
+            this.groupControlMultiplicity.Controls.Add(this.cbxZeroOrMany);
+            resources.ApplyResources(this.groupControlMultiplicity, "groupControlMultiplicity");
+            this.groupControlMultiplicity.Name = "groupControlMultiplicity";
             // 
             // cbxExaclyOne
             // 
@@ -229,8 +229,8 @@ namespace SOLRALOR.Q7.ReportCreator
             this.flowLayoutPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.edComment.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupControlmULTIPLICITY)).EndInit();
-            this.groupControlmULTIPLICITY.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.groupControlMultiplicity)).EndInit();
+            this.groupControlMultiplicity.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cbxExaclyOne.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbxZeroOrMany.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlSQLCommand)).EndInit();
@@ -253,7 +253,7 @@ namespace SOLRALOR.Q7.ReportCreator
         private DevExpress.XtraEditors.TextEdit edName;
         private DevExpress.XtraEditors.LabelControl lblComment;
         private DevExpress.XtraEditors.TextEdit edComment;
-        private DevExpress.XtraEditors.GroupControl groupControlmULTIPLICITY;
+        private DevExpress.XtraEditors.GroupControl groupControlMultiplicity;
         private DevExpress.XtraEditors.CheckEdit cbxExaclyOne;
         private DevExpress.XtraEditors.CheckEdit cbxZeroOrMany;
         private DevExpress.XtraEditors.GroupControl groupControlSQLCommand;
