@@ -79,10 +79,10 @@ namespace SOLRALOR.Q7.Factory {
                     new CodePropertyReferenceExpression(new CodeThisReferenceExpression(), "_masterObject"),
                     new CodeArgumentReferenceExpression("_masterObject")));
 
-            foreach (var properry in properties) {
-                string propertyCLRType = properry.sqlcol.CLRType;
+            foreach (var property in properties) {
+                string propertyCLRType = property.sqlcol.CLRType;
                 bool nullableValueType = false;
-                if (properry.sqlcol.Nullable) {
+                if (property.sqlcol.Nullable) {
                     var type = Type.GetType(propertyCLRType);
                     if (type == null) {
                         throw new ApplicationException("Unsupported column CLR type: " + propertyCLRType);
@@ -93,7 +93,7 @@ namespace SOLRALOR.Q7.Factory {
                     }
                 }
 
-                dataClassConstructor.Parameters.Add(new CodeParameterDeclarationExpression(new CodeTypeReference(propertyCLRType), properry.dprop.Name));
+                dataClassConstructor.Parameters.Add(new CodeParameterDeclarationExpression(new CodeTypeReference(propertyCLRType), property.dprop.Name));
 
                 // Some JET drivers don't properly convert Oracle NULL to DBNull.Value.
                 // Normally, there are no NULL values in the properties exposed by
@@ -102,17 +102,17 @@ namespace SOLRALOR.Q7.Factory {
                 // value, because clearly something is wrong. An example of wrong is
                 // the missing conversion between NULL and DBNull.Value (as with ODBC/ADO for JET
                 // for example).
-                if (nullableValueType && !properry.dprop.Nullable) {
+                if (nullableValueType && !property.dprop.Nullable) {
                     dataClassConstructor.Statements.Add(
                         new CodeAssignStatement(
-                            new CodePropertyReferenceExpression(new CodeThisReferenceExpression(), properry.dprop.Name),
-                            new CodeSnippetExpression(String.Format("{0} ?? default({1})", properry.dprop.Name, properry.sqlcol.CLRType))));
+                            new CodePropertyReferenceExpression(new CodeThisReferenceExpression(), property.dprop.Name),
+                            new CodeSnippetExpression(String.Format("{0} ?? default({1})", property.dprop.Name, property.sqlcol.CLRType))));
                 }
                 else {
                     dataClassConstructor.Statements.Add(
                         new CodeAssignStatement(
-                            new CodePropertyReferenceExpression(new CodeThisReferenceExpression(), properry.dprop.Name),
-                            new CodeArgumentReferenceExpression(properry.dprop.Name))
+                            new CodePropertyReferenceExpression(new CodeThisReferenceExpression(), property.dprop.Name),
+                            new CodeArgumentReferenceExpression(property.dprop.Name))
                     );
                 }
             }
@@ -145,12 +145,12 @@ namespace SOLRALOR.Q7.Factory {
             // For each column in the SQL class, add a property.
             // Why a property and not a field? So we can have [Display] attributes etc by the
             // property declarations.
-            foreach (var properry in properties) {
+            foreach (var property in properties) {
                 var p = new CodeMemberField() {
-                    Name = properry.dprop.Name + " { get; set; }//",
+                    Name = property.dprop.Name + " { get; set; }//",
                 };
-                string propertyCLRType = properry.sqlcol.CLRType;
-                if (properry.dprop.Nullable && Type.GetType(propertyCLRType).IsValueType) {
+                string propertyCLRType = property.sqlcol.CLRType;
+                if (property.dprop.Nullable && Type.GetType(propertyCLRType).IsValueType) {
                     propertyCLRType += "?";
                 }
                 p.Type = new CodeTypeReference(propertyCLRType);
