@@ -228,7 +228,7 @@ public class CreatorProjectTests : IDisposable
             Menu(main, "miAbout_ItemClick");
             Assert.Contains("ReportCreator", about);
             Assert.EndsWith("|" + Messages.MsgTrialExpired, about);
-            foreach (var open in new Action[] { () => Menu(main, "miFirstSteps_ItemClick"), () => Call(main, "linkLabeReadFirstSteps_LinkClicked", null, null) })
+            foreach (var open in new Action[] { () => Menu(main, "miFirstSteps_ItemClick"), () => Call(main, "linkLabelReadFirstSteps_LinkClicked", null, null) })
             {
                 string text = null;
                 InDialog<frmFirstSteps>(f =>

@@ -427,7 +427,7 @@ internal static class Driver
         InDialog<frmAddDataClass>(f =>
         {
             Field<TextEdit>(f, "edName").Text = name;
-            Field<CheckEdit>(f, many ? "cbxZeroOrMany" : "cbxExaclyOne").Checked = true;
+            Field<CheckEdit>(f, many ? "cbxZeroOrMany" : "cbxExactlyOne").Checked = true;
             Field<CheckEdit>(f, child ? "cbxCreateChild" : "cbxCreateRoot").Checked = true;
             Field<CheckEdit>(f, withSql ? "cbxWithSQL" : "cbxParentsSQL").Checked = true;
             Click(f, "btnCreate");

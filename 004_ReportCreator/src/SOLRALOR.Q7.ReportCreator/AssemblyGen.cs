@@ -113,7 +113,7 @@ namespace SOLRALOR.Q7.ReportCreator
                     throw new ArgumentException("Unexpected tConnectionStringType value");
             }
         }
-        internal bool DetermineNeedTailorParametesToUsedParameters()
+        internal bool DetermineNeedTailorParametersToUsedParameters()
         {
             ProjectConfigConnectionString projectConfigConnectionString;
             this.GetConnectionStringValue(out projectConfigConnectionString);

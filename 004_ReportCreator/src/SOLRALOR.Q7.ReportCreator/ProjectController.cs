@@ -29,7 +29,7 @@ namespace SOLRALOR.Q7.ReportCreator
 
 		private bool dirty;
 		private Regex regexNaming;
-		private Regex regexRepcFileNaming;
+		private Regex regexRepxFileNaming;
 		private ReservedWords reservedWords;
 
 		#endregion
@@ -691,7 +691,7 @@ namespace SOLRALOR.Q7.ReportCreator
 			this.messages = messages ?? throw new ArgumentNullException(nameof(messages));
 			this.confirmCallback = confirmCallback ?? throw new ArgumentNullException(nameof(confirmCallback));
 			this.regexNaming = new Regex(@"^[a-zA-Z]([a-zA-Z_0-9]){0,49}$", RegexOptions.CultureInvariant | RegexOptions.Compiled | RegexOptions.Singleline);
-			this.regexRepcFileNaming = new Regex(@"^[\w_ -\.]{1,45}\.[rR][eE][pP][xX]$", RegexOptions.CultureInvariant | RegexOptions.Compiled | RegexOptions.Singleline);
+			this.regexRepxFileNaming = new Regex(@"^[\w_ -\.]{1,45}\.[rR][eE][pP][xX]$", RegexOptions.CultureInvariant | RegexOptions.Compiled | RegexOptions.Singleline);
 			this.reservedWords = new ReservedWords();
 			this.factory = new Factory.Factory();
 		}
@@ -862,7 +862,7 @@ namespace SOLRALOR.Q7.ReportCreator
 		public void VerifyRepxFileNamePattern(string name) {
 			if (string.IsNullOrWhiteSpace(name)) {
 				throw new ArgumentException(messages.MsgNameMustNotBeEmpty);
-			} else if (!this.regexRepcFileNaming.IsMatch(name)) {
+			} else if (!this.regexRepxFileNaming.IsMatch(name)) {
 				throw new ArgumentException(messages.MsgRepxFileNamePatternNotMatched);
 			}
 		}

@@ -38,7 +38,7 @@ namespace SOLRALOR.Q7.ReportCreator
             this.lblComment = new DevExpress.XtraEditors.LabelControl();
             this.edComment = new DevExpress.XtraEditors.TextEdit();
             this.groupControlMultiplicity = new DevExpress.XtraEditors.GroupControl();
-            this.cbxExaclyOne = new DevExpress.XtraEditors.CheckEdit();
+            this.cbxExactlyOne = new DevExpress.XtraEditors.CheckEdit();
             this.cbxZeroOrMany = new DevExpress.XtraEditors.CheckEdit();
             this.groupControlSQLCommand = new DevExpress.XtraEditors.GroupControl();
             this.cbxParentsSQL = new DevExpress.XtraEditors.CheckEdit();
@@ -55,7 +55,7 @@ namespace SOLRALOR.Q7.ReportCreator
             ((System.ComponentModel.ISupportInitialize)(this.edComment.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlMultiplicity)).BeginInit();
             this.groupControlMultiplicity.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.cbxExaclyOne.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbxExactlyOne.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbxZeroOrMany.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlSQLCommand)).BeginInit();
             this.groupControlSQLCommand.SuspendLayout();
@@ -137,20 +137,20 @@ namespace SOLRALOR.Q7.ReportCreator
             // 
             this.groupControlMultiplicity.AppearanceCaption.Font = ((System.Drawing.Font)(resources.GetObject("groupControlMultiplicity.AppearanceCaption.Font")));
             this.groupControlMultiplicity.AppearanceCaption.Options.UseFont = true;
-            this.groupControlMultiplicity.Controls.Add(this.cbxExaclyOne);
+            this.groupControlMultiplicity.Controls.Add(this.cbxExactlyOne);
             this.groupControlMultiplicity.Controls.Add(this.cbxZeroOrMany);
             resources.ApplyResources(this.groupControlMultiplicity, "groupControlMultiplicity");
             this.groupControlMultiplicity.Name = "groupControlMultiplicity";
             // 
-            // cbxExaclyOne
+            // cbxExactlyOne
             // 
-            resources.ApplyResources(this.cbxExaclyOne, "cbxExaclyOne");
-            this.cbxExaclyOne.Name = "cbxExaclyOne";
-            this.cbxExaclyOne.Properties.Caption = resources.GetString("cbxExaclyOne.Properties.Caption");
-            this.cbxExaclyOne.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.UserDefined;
-            this.cbxExaclyOne.Properties.RadioGroupIndex = 0;
-            this.cbxExaclyOne.TabStop = false;
-            this.cbxExaclyOne.CheckedChanged += new System.EventHandler(this.CheckEdit_CheckedChanged);
+            resources.ApplyResources(this.cbxExactlyOne, "cbxExactlyOne");
+            this.cbxExactlyOne.Name = "cbxExactlyOne";
+            this.cbxExactlyOne.Properties.Caption = resources.GetString("cbxExactlyOne.Properties.Caption");
+            this.cbxExactlyOne.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.UserDefined;
+            this.cbxExactlyOne.Properties.RadioGroupIndex = 0;
+            this.cbxExactlyOne.TabStop = false;
+            this.cbxExactlyOne.CheckedChanged += new System.EventHandler(this.CheckEdit_CheckedChanged);
             // 
             // cbxZeroOrMany
             // 
@@ -231,7 +231,7 @@ namespace SOLRALOR.Q7.ReportCreator
             ((System.ComponentModel.ISupportInitialize)(this.edComment.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlMultiplicity)).EndInit();
             this.groupControlMultiplicity.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.cbxExaclyOne.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbxExactlyOne.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbxZeroOrMany.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlSQLCommand)).EndInit();
             this.groupControlSQLCommand.ResumeLayout(false);
@@ -254,7 +254,7 @@ namespace SOLRALOR.Q7.ReportCreator
         private DevExpress.XtraEditors.LabelControl lblComment;
         private DevExpress.XtraEditors.TextEdit edComment;
         private DevExpress.XtraEditors.GroupControl groupControlMultiplicity;
-        private DevExpress.XtraEditors.CheckEdit cbxExaclyOne;
+        private DevExpress.XtraEditors.CheckEdit cbxExactlyOne;
         private DevExpress.XtraEditors.CheckEdit cbxZeroOrMany;
         private DevExpress.XtraEditors.GroupControl groupControlSQLCommand;
         private DevExpress.XtraEditors.CheckEdit cbxParentsSQL;

@@ -214,7 +214,7 @@ namespace SOLRALOR.Q7.ReportCreator
 			this.linkLabelReadFirstSteps.Name = "linkLabelReadFirstSteps";
 			this.helpProvider.SetShowHelp(this.linkLabelReadFirstSteps, ((bool)(resources.GetObject("linkLabelReadFirstSteps.ShowHelp"))));
 			this.linkLabelReadFirstSteps.TabStop = true;
-			this.linkLabelReadFirstSteps.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabeReadFirstSteps_LinkClicked);
+			this.linkLabelReadFirstSteps.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelReadFirstSteps_LinkClicked);
 			// 
 			// linkLabelOpenDemoProjects
 			// 

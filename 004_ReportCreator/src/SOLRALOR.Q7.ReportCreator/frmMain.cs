@@ -1016,7 +1016,7 @@ namespace SOLRALOR.Q7.ReportCreator
 			new frmFirstSteps().ShowDialog();
 		}
 
-		private void linkLabeReadFirstSteps_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void linkLabelReadFirstSteps_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			new frmFirstSteps().ShowDialog();
 		}

@@ -157,7 +157,7 @@ namespace SOLRALOR.Q7.ReportCreator
       private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edParametersName;
       private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edParamTitlesTitle;
       private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edParamTitlesHint;
-      private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edlParamProposalsConstsParamValue;
+      private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edParamProposalsConstsParamValue;
       private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edParamProposalsConstsDisplayNamesText;
       private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edComputedPropertiesName;
       private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edTranslationTextsText;

@@ -139,7 +139,7 @@ namespace SOLRALOR.Q7.ReportCreator
             this.gvParamProposalsConsts = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colParamProposalsConstsProposal_ID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colParamProposalsConstsParamValue = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.edlParamProposalsConstsParamValue = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.edParamProposalsConstsParamValue = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.colParamProposalsConstsOrigObject = new DevExpress.XtraGrid.Columns.GridColumn();
             this.tpParamProposalsSQL = new DevExpress.XtraTab.XtraTabPage();
             this.splitContainerControlDataStructure = new DevExpress.XtraEditors.SplitContainerControl();
@@ -306,7 +306,7 @@ namespace SOLRALOR.Q7.ReportCreator
             ((System.ComponentModel.ISupportInitialize)(this.gvParamProposalsConstsDisplayNames)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.edParamProposalsConstsDisplayNamesText)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvParamProposalsConsts)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.edlParamProposalsConstsParamValue)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.edParamProposalsConstsParamValue)).BeginInit();
             this.tpParamProposalsSQL.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControlDataStructure)).BeginInit();
             this.splitContainerControlDataStructure.SuspendLayout();
@@ -1127,7 +1127,7 @@ namespace SOLRALOR.Q7.ReportCreator
             this.gcParamProposalsConsts.MainView = this.gvParamProposalsConsts;
             this.gcParamProposalsConsts.Name = "gcParamProposalsConsts";
             this.gcParamProposalsConsts.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.edlParamProposalsConstsParamValue,
+            this.edParamProposalsConstsParamValue,
             this.edParamProposalsConstsDisplayNamesText});
             this.gcParamProposalsConsts.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvParamProposalsConstsDisplayNames,
@@ -1227,15 +1227,15 @@ namespace SOLRALOR.Q7.ReportCreator
             // colParamProposalsConstsParamValue
             // 
             resources.ApplyResources(this.colParamProposalsConstsParamValue, "colParamProposalsConstsParamValue");
-            this.colParamProposalsConstsParamValue.ColumnEdit = this.edlParamProposalsConstsParamValue;
+            this.colParamProposalsConstsParamValue.ColumnEdit = this.edParamProposalsConstsParamValue;
             this.colParamProposalsConstsParamValue.FieldName = "ParamValue";
             this.colParamProposalsConstsParamValue.Name = "colParamProposalsConstsParamValue";
             // 
-            // edlParamProposalsConstsParamValue
+            // edParamProposalsConstsParamValue
             // 
-            resources.ApplyResources(this.edlParamProposalsConstsParamValue, "edlParamProposalsConstsParamValue");
-            this.edlParamProposalsConstsParamValue.MaxLength = 1000;
-            this.edlParamProposalsConstsParamValue.Name = "edlParamProposalsConstsParamValue";
+            resources.ApplyResources(this.edParamProposalsConstsParamValue, "edParamProposalsConstsParamValue");
+            this.edParamProposalsConstsParamValue.MaxLength = 1000;
+            this.edParamProposalsConstsParamValue.Name = "edParamProposalsConstsParamValue";
             // 
             // colParamProposalsConstsOrigObject
             // 
@@ -2295,7 +2295,7 @@ namespace SOLRALOR.Q7.ReportCreator
             ((System.ComponentModel.ISupportInitialize)(this.gvParamProposalsConstsDisplayNames)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.edParamProposalsConstsDisplayNamesText)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvParamProposalsConsts)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.edlParamProposalsConstsParamValue)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.edParamProposalsConstsParamValue)).EndInit();
             this.tpParamProposalsSQL.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControlDataStructure)).EndInit();
             this.splitContainerControlDataStructure.ResumeLayout(false);

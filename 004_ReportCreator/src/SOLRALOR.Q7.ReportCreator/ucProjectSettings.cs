@@ -28,7 +28,7 @@ namespace SOLRALOR.Q7.ReportCreator
         private DevExpress.XtraGrid.GridControl gcProjectConfigLanguages;
         private DevExpress.XtraGrid.Views.Grid.GridView gvProjectConfigLanguages;
         private DevExpress.XtraEditors.GroupControl groupcontrolProjectConfigLanguages;
-        private DevExpress.XtraEditors.GroupControl groupcontrolgcProjectConfigConnectionProfiles;
+        private DevExpress.XtraEditors.GroupControl groupcontrolProjectConfigConnectionProfiles;
         private DevExpress.XtraEditors.SimpleButton btnProjectConfigLanguagesAdd;
         private DevExpress.XtraEditors.ComboBoxEdit cbLanguages;
         private DevExpress.XtraGrid.Columns.GridColumn colProjectConfigLanguagesLanguage;
@@ -127,7 +127,7 @@ namespace SOLRALOR.Q7.ReportCreator
         private void ucProjectSettings_Load(object sender, EventArgs e)
         {
             this.RegisterContextInfo(this.groupcontrolProjectConfigLanguages, this.uiGeneral.Messages.InfotextLanguages);
-            this.RegisterContextInfo(this.groupcontrolgcProjectConfigConnectionProfiles, this.uiGeneral.Messages.InfotextConnectionProfiles);
+            this.RegisterContextInfo(this.groupcontrolProjectConfigConnectionProfiles, this.uiGeneral.Messages.InfotextConnectionProfiles);
             this.RegisterContextInfo(this.splitContainerControlConnectionStrings, this.uiGeneral.Messages.InfotextConnectionStrings);
             this.RegisterContextInfo(this.edNotes, this.uiGeneral.Messages.InfotextNotes);
 
@@ -479,7 +479,7 @@ namespace SOLRALOR.Q7.ReportCreator
             this.btnProjectConfigConnectionStringValuesRemove = new DevExpress.XtraEditors.SimpleButton();
             this.btnProjectConfigConnectionStringValuesAdd = new DevExpress.XtraEditors.SimpleButton();
             this.splitContainerControlGeneralInner = new DevExpress.XtraEditors.SplitContainerControl();
-            this.groupcontrolgcProjectConfigConnectionProfiles = new DevExpress.XtraEditors.GroupControl();
+            this.groupcontrolProjectConfigConnectionProfiles = new DevExpress.XtraEditors.GroupControl();
             this.btnProjectConfigConnectionProfilesUp = new DevExpress.XtraEditors.SimpleButton();
             this.btnProjectConfigConnectionProfilesDown = new DevExpress.XtraEditors.SimpleButton();
             this.btnProjectConfigConnectionProfilesAdd = new DevExpress.XtraEditors.SimpleButton();
@@ -530,8 +530,8 @@ namespace SOLRALOR.Q7.ReportCreator
             ((System.ComponentModel.ISupportInitialize)(this.edProjectConfigConnectionStringValuesValue)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControlGeneralInner)).BeginInit();
             this.splitContainerControlGeneralInner.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.groupcontrolgcProjectConfigConnectionProfiles)).BeginInit();
-            this.groupcontrolgcProjectConfigConnectionProfiles.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupcontrolProjectConfigConnectionProfiles)).BeginInit();
+            this.groupcontrolProjectConfigConnectionProfiles.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gcProjectConfigConnectionProfiles)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvProjectConfigConnectionProfiles)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.edProjectConfigConnectionProfilesName)).BeginInit();
@@ -778,22 +778,22 @@ namespace SOLRALOR.Q7.ReportCreator
             this.splitContainerControlGeneralInner.Horizontal = false;
             this.splitContainerControlGeneralInner.LookAndFeel.UseDefaultLookAndFeel = false;
             this.splitContainerControlGeneralInner.Name = "splitContainerControlGeneralInner";
-            this.splitContainerControlGeneralInner.Panel1.Controls.Add(this.groupcontrolgcProjectConfigConnectionProfiles);
+            this.splitContainerControlGeneralInner.Panel1.Controls.Add(this.groupcontrolProjectConfigConnectionProfiles);
             this.splitContainerControlGeneralInner.Panel2.Controls.Add(this.groupControlNotes);
             resources.ApplyResources(this.splitContainerControlGeneralInner.Panel2, "splitContainerControlGeneralInner.Panel2");
             this.splitContainerControlGeneralInner.SplitterPosition = 165;
             // 
-            // groupcontrolgcProjectConfigConnectionProfiles
+            // groupcontrolProjectConfigConnectionProfiles
             // 
-            resources.ApplyResources(this.groupcontrolgcProjectConfigConnectionProfiles, "groupcontrolgcProjectConfigConnectionProfiles");
-            this.groupcontrolgcProjectConfigConnectionProfiles.AppearanceCaption.Font = ((System.Drawing.Font)(resources.GetObject("groupcontrolgcProjectConfigConnectionProfiles.AppearanceCaption.Font")));
-            this.groupcontrolgcProjectConfigConnectionProfiles.AppearanceCaption.Options.UseFont = true;
-            this.groupcontrolgcProjectConfigConnectionProfiles.Controls.Add(this.btnProjectConfigConnectionProfilesUp);
-            this.groupcontrolgcProjectConfigConnectionProfiles.Controls.Add(this.btnProjectConfigConnectionProfilesDown);
-            this.groupcontrolgcProjectConfigConnectionProfiles.Controls.Add(this.btnProjectConfigConnectionProfilesAdd);
-            this.groupcontrolgcProjectConfigConnectionProfiles.Controls.Add(this.btnProjectConfigConnectionProfilesRemove);
-            this.groupcontrolgcProjectConfigConnectionProfiles.Controls.Add(this.gcProjectConfigConnectionProfiles);
-            this.groupcontrolgcProjectConfigConnectionProfiles.Name = "groupcontrolgcProjectConfigConnectionProfiles";
+            resources.ApplyResources(this.groupcontrolProjectConfigConnectionProfiles, "groupcontrolProjectConfigConnectionProfiles");
+            this.groupcontrolProjectConfigConnectionProfiles.AppearanceCaption.Font = ((System.Drawing.Font)(resources.GetObject("groupcontrolProjectConfigConnectionProfiles.AppearanceCaption.Font")));
+            this.groupcontrolProjectConfigConnectionProfiles.AppearanceCaption.Options.UseFont = true;
+            this.groupcontrolProjectConfigConnectionProfiles.Controls.Add(this.btnProjectConfigConnectionProfilesUp);
+            this.groupcontrolProjectConfigConnectionProfiles.Controls.Add(this.btnProjectConfigConnectionProfilesDown);
+            this.groupcontrolProjectConfigConnectionProfiles.Controls.Add(this.btnProjectConfigConnectionProfilesAdd);
+            this.groupcontrolProjectConfigConnectionProfiles.Controls.Add(this.btnProjectConfigConnectionProfilesRemove);
+            this.groupcontrolProjectConfigConnectionProfiles.Controls.Add(this.gcProjectConfigConnectionProfiles);
+            this.groupcontrolProjectConfigConnectionProfiles.Name = "groupcontrolProjectConfigConnectionProfiles";
             // 
             // btnProjectConfigConnectionProfilesUp
             // 
@@ -1105,8 +1105,8 @@ namespace SOLRALOR.Q7.ReportCreator
             ((System.ComponentModel.ISupportInitialize)(this.edProjectConfigConnectionStringValuesValue)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControlGeneralInner)).EndInit();
             this.splitContainerControlGeneralInner.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.groupcontrolgcProjectConfigConnectionProfiles)).EndInit();
-            this.groupcontrolgcProjectConfigConnectionProfiles.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.groupcontrolProjectConfigConnectionProfiles)).EndInit();
+            this.groupcontrolProjectConfigConnectionProfiles.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gcProjectConfigConnectionProfiles)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvProjectConfigConnectionProfiles)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.edProjectConfigConnectionProfilesName)).EndInit();

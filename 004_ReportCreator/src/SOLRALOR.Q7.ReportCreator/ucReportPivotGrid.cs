@@ -104,11 +104,11 @@ namespace SOLRALOR.Q7.ReportCreator
                 base.MainFormFunctions.ProviderBaseCreated(providerBase);
 
                 // provide the providers parameter controls
-                var ucReportParamters = new ucReportParameters(providerBase, (string hint) => { SetHint(hint); }, false);
-                ucReportParamters.Dock = DockStyle.Fill;
-                ucReportParamters.InitParameterControls();
+                var ucReportParameters = new ucReportParameters(providerBase, (string hint) => { SetHint(hint); }, false);
+                ucReportParameters.Dock = DockStyle.Fill;
+                ucReportParameters.InitParameterControls();
 
-                if (ucReportParamters.ParametersCount == 0)
+                if (ucReportParameters.ParametersCount == 0)
                 {
                     pictureBoxInfo.Image = Properties.Resources.Info32x32;
                     lblInfo.Text = uiGeneral.Messages.MsgDataSourceDefinesNoParams;
@@ -118,19 +118,19 @@ namespace SOLRALOR.Q7.ReportCreator
                 {
                     try
                     {
-                        ucReportParamters.Parent = tpParameters;
+                        ucReportParameters.Parent = tpParameters;
                     }
                     catch
                     {
-                        ucReportParamters.Parent = null;
+                        ucReportParameters.Parent = null;
                         throw;
                     }
 
-                    ucReportParamters.BringToFront();
+                    ucReportParameters.BringToFront();
 
                     tableLayoutPanel.Parent = null;
 
-                    ucReportParamters.FocusParameterEditControl(0);
+                    ucReportParameters.FocusParameterEditControl(0);
                 }
 
                 btnQueryData.Enabled = true;
