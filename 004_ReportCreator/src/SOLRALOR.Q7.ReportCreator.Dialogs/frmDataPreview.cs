@@ -168,7 +168,7 @@ namespace SOLRALOR.Q7.ReportCreator.Dialogs
 
         private void btnPreview_Click(object sender, EventArgs e)
         {
-            var curCur = Cursor;
+            var oldCursor = Cursor;
             Cursor = Cursors.WaitCursor;
             try
             {
@@ -231,7 +231,7 @@ namespace SOLRALOR.Q7.ReportCreator.Dialogs
             }
             finally
             {
-                Cursor = curCur;
+                Cursor = oldCursor;
             }
         }
 

@@ -71,22 +71,22 @@ namespace SOLRALOR.Q7.ReportCreator.Dialogs
         {
             if (e.Index < this.lbLog.Items.Count)
             {
-                string str = (string) this.lbLog.Items[e.Index];
-                int num = 0;
+                string text = (string) this.lbLog.Items[e.Index];
+                int lineBreaks = 0;
                 int index = 0;
-                while (index < str.Length)
+                while (index < text.Length)
                 {
-                    int num3 = str.IndexOf('\n', index);
-                    if (num3 < 0)
+                    int lineBreakIndex = text.IndexOf('\n', index);
+                    if (lineBreakIndex < 0)
                     {
                         break;
                     }
-                    num++;
-                    index = num3 + 2;
+                    lineBreaks++;
+                    index = lineBreakIndex + 2;
                 }
-                if (num > 0)
+                if (lineBreaks > 0)
                 {
-                    e.ItemHeight *= num + 1;
+                    e.ItemHeight *= lineBreaks + 1;
                 }
             }
         }
@@ -151,10 +151,10 @@ namespace SOLRALOR.Q7.ReportCreator.Dialogs
             {
                 if (!ReferenceEquals(this.providerBaseLoggingEnabled, value))
                 {
-                    ProviderBase sender = this.providerBaseLoggingEnabled;
-                    if (sender != null)
+                    ProviderBase previousProvider = this.providerBaseLoggingEnabled;
+                    if (previousProvider != null)
                     {
-                        sender.Trace -= new TraceDelegate(this.providerBaseLoggingEnabled_Trace);
+                        previousProvider.Trace -= new TraceDelegate(this.providerBaseLoggingEnabled_Trace);
                     }
                     this.providerBaseLoggingEnabled = value;
                     if (this.providerBaseLoggingEnabled != null)

@@ -167,18 +167,18 @@ namespace SOLRALOR.Q7.ReportCreator
 			{
 				if (dp.Parameters != null)
 				{
-					foreach (tParameterBase userParameterType in dp.Parameters.Items)
+					foreach (tParameterBase parameter in dp.Parameters.Items)
 					{
-						userParameterType.Titles = userParameterType.Titles.Where(t => t.Language != removed_language_id).ToArray();
-						if (userParameterType.Titles.Length == 0)
+						parameter.Titles = parameter.Titles.Where(t => t.Language != removed_language_id).ToArray();
+						if (parameter.Titles.Length == 0)
 						{
-							userParameterType.Titles = new[] { new tTitle { Language = firstLanguageId, Text = userParameterType.Name } };
+							parameter.Titles = new[] { new tTitle { Language = firstLanguageId, Text = parameter.Name } };
 
 						}
-						userParameterType.Hints = userParameterType.Hints.Where(t => t.Language != removed_language_id).ToArray();
-						if (userParameterType.Proposals != null)
+						parameter.Hints = parameter.Hints.Where(t => t.Language != removed_language_id).ToArray();
+						if (parameter.Proposals != null)
 						{
-							switch (userParameterType.Proposals.Item as tParameterBaseProposalsConstants)
+							switch (parameter.Proposals.Item as tParameterBaseProposalsConstants)
 							{
 								case var c when c != null:
 									{
@@ -193,16 +193,16 @@ namespace SOLRALOR.Q7.ReportCreator
 					}
 				}
 
-				var cl_li = new List<tClass>();
-				Action<tClass> add2li = null;
-				add2li = new Action<tClass>(cl =>
+				var allClasses = new List<tClass>();
+				Action<tClass> addWithChildClasses = null;
+				addWithChildClasses = new Action<tClass>(cl =>
 					{
-						cl_li.Add(cl);
+						allClasses.Add(cl);
 						if (cl.Class != null)
 						{
 							foreach (tClass cl2 in cl.Class)
 							{
-								add2li(cl2);
+								addWithChildClasses(cl2);
 							}
 						}
 
@@ -210,18 +210,18 @@ namespace SOLRALOR.Q7.ReportCreator
 				);
 				foreach (tClass cl in dp.DataClasses.Class)
 				{
-					add2li(cl);
+					addWithChildClasses(cl);
 				}
 
-				foreach (tClass cl in cl_li)
+				foreach (tClass cl in allClasses)
 				{
-					foreach (tValueTranslationsValueTranslation dc in cl.Properties.OfType<tClassComputedProperty>().SelectMany(cp => cp.ValueTranslations))
+					foreach (tValueTranslationsValueTranslation valueTranslation in cl.Properties.OfType<tClassComputedProperty>().SelectMany(cp => cp.ValueTranslations))
 					{
-						dc.Text = dc.Text.Where(t => t.Language != removed_language_id).ToArray();
+						valueTranslation.Text = valueTranslation.Text.Where(t => t.Language != removed_language_id).ToArray();
 
-						if (dc.Text.Length == 0)
+						if (valueTranslation.Text.Length == 0)
 						{
-							dc.Text = new[] { new tTitle { Language = firstLanguageId, Text = dc.Value ?? string.Empty } };
+							valueTranslation.Text = new[] { new tTitle { Language = firstLanguageId, Text = valueTranslation.Value ?? string.Empty } };
 						}
 					}
 				}
@@ -229,16 +229,16 @@ namespace SOLRALOR.Q7.ReportCreator
 
 			if (ProjectConfig.Reports != null)
 			{
-				foreach (ProjectConfigReportGroup reports in ProjectConfig.Reports)
+				foreach (ProjectConfigReportGroup reportGroup in ProjectConfig.Reports)
 				{
-					reports.Titles = reports.Titles.Where(t => t.Language != removed_language_id).ToArray();
+					reportGroup.Titles = reportGroup.Titles.Where(t => t.Language != removed_language_id).ToArray();
 
-					if (reports.Titles.Length == 0)
+					if (reportGroup.Titles.Length == 0)
 					{
-						reports.Titles = new[] { new tTitle { Language = firstLanguageId, Text = reports.Comment ?? string.Empty } };
+						reportGroup.Titles = new[] { new tTitle { Language = firstLanguageId, Text = reportGroup.Comment ?? string.Empty } };
 					}
 
-					foreach (tReportBase report in reports.Items.OfType<tReportBase>())
+					foreach (tReportBase report in reportGroup.Items.OfType<tReportBase>())
 					{
 						report.Titles = report.Titles.Where(t => t.Language != removed_language_id).ToArray();
 
@@ -323,9 +323,9 @@ namespace SOLRALOR.Q7.ReportCreator
 				if ((oldPosition = uiProjectConfigConnectionProfiles.IndexOf(uiconnp)) != newPosition)
 				{
 					var list = ProjectConfig.ConnectionProfiles.ToList();
-					var pcl = list[oldPosition];
+					var connectionProfile = list[oldPosition];
 					list.RemoveAt(oldPosition);
-					list.Insert(newPosition, pcl);
+					list.Insert(newPosition, connectionProfile);
 					ProjectConfig.ConnectionProfiles = list.ToArray();
 
 					uiProjectConfigConnectionProfiles.RemoveAt(oldPosition);

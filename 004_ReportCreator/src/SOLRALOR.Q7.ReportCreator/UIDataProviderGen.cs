@@ -167,9 +167,9 @@ namespace SOLRALOR.Q7.ReportCreator
             }
         }
 
-        public void MoveDataProviderParameter(UIDataProviderParameterBase uidppb, int newPosition)
+        public void MoveDataProviderParameter(UIDataProviderParameterBase uiDataProviderParameterBase, int newPosition)
         {
-            if(!EnumUIDataProviderParameter().Contains(uidppb))
+            if(!EnumUIDataProviderParameter().Contains(uiDataProviderParameterBase))
             {
                 throw new ArgumentException("Object not contained in list", "uiDataProviderParameterBase");
             }
@@ -177,10 +177,10 @@ namespace SOLRALOR.Q7.ReportCreator
             if(uiDataProviderParameters.Count > 1)
             {
                 int oldPosition;
-                if((oldPosition = uiDataProviderParameters.IndexOf(uidppb)) != newPosition)
+                if((oldPosition = uiDataProviderParameters.IndexOf(uiDataProviderParameterBase)) != newPosition)
                 {
                     uiDataProviderParameters.RemoveAt(oldPosition);
-                    uiDataProviderParameters.Insert(newPosition, uidppb);
+                    uiDataProviderParameters.Insert(newPosition, uiDataProviderParameterBase);
                     projectConfigDataProviderAssemblyDataProvider.Parameters.Items = uiDataProviderParameters.Select(pa => pa.tParameterBase).ToArray();
                     uiAssemblyBase.SetDirty();
                 }

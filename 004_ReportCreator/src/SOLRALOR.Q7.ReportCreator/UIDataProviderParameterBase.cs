@@ -671,17 +671,17 @@ namespace SOLRALOR.Q7.ReportCreator
                 HashSet<string> dont_offer = new HashSet<string>() { uiDataProviderParameterBase.Name };
                 for (int i = 0; i < uidps.Count; i++)
                 {
-                    bool hast_added = false;
+                    bool added = false;
                     foreach (UIDataProviderParameterBase uidp in uidps.Where(p => p.ParameterProposalMode == ParameterProposalMode.SQL && !dont_offer.Contains(p.Name)))
                     {
                         string[] depons = uidp.UISQLCommand.GetDependsOnParameterNames();
                         if (depons != null && depons.Intersect(dont_offer).Count() > 0)
                         {
                             dont_offer.Add(uidp.Name);
-                            hast_added = true;
+                            added = true;
                         }
                     }
-                    if (!hast_added)
+                    if (!added)
                     {
                         break;
                     }

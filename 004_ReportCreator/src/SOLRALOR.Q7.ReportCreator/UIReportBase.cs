@@ -396,14 +396,14 @@ namespace SOLRALOR.Q7.ReportCreator {
         }
 
         void ILayoutRepository.SetLayoutByKey(string keyValue, string usageHint, string language, string title, string extraInfo, System.IO.Stream layoutData) {
-            XmlElement Any;
+            XmlElement anyElement;
             if (layoutData != null) {
                 XmlDocument xmlDocument = new XmlDocument();
                 xmlDocument.XmlResolver = null;
                 xmlDocument.Load(layoutData);
-                Any = xmlDocument.DocumentElement;
+                anyElement = xmlDocument.DocumentElement;
             } else {
-                Any = null;
+                anyElement = null;
             }
 
             tLanguage? lang;
@@ -413,7 +413,7 @@ namespace SOLRALOR.Q7.ReportCreator {
                 lang = (tLanguage)Enum.Parse(typeof(tLanguage), language);
             }
 
-            this.SetConfigurationElementByKey(keyValue, usageHint, lang, title, extraInfo, Any);
+            this.SetConfigurationElementByKey(keyValue, usageHint, lang, title, extraInfo, anyElement);
         }
 
         #endregion

@@ -53,14 +53,14 @@ namespace SOLRALOR.Q7.ReportCreator
             ret.Columns.Add("LastModified", typeof(DateTime));
             Project controller = uiReportGroup.controller;
 
-            foreach (var frefs in projectConfigReportGroupReportRepx.Files.File)
+            foreach (var fref in projectConfigReportGroupReportRepx.Files.File)
             {
                 DataRow dr = ret.NewRow();
-                dr[0] = frefs.FileName;
-                dr[1] = frefs.Comment;
-                dr[2] = frefs.LanguageSpecified ? frefs.Language.ToString() : null;
-                dr[3] = frefs.Enabled;
-                dr[4] = frefs.LastModified;
+                dr[0] = fref.FileName;
+                dr[1] = fref.Comment;
+                dr[2] = fref.LanguageSpecified ? fref.Language.ToString() : null;
+                dr[3] = fref.Enabled;
+                dr[4] = fref.LastModified;
                 ret.Rows.Add(dr);
             }
             ret.AcceptChanges();
@@ -124,35 +124,35 @@ namespace SOLRALOR.Q7.ReportCreator
             string cur_filename = e.Row["FileName"].ToString();
             string org_filename = e.Row["FileName", DataRowVersion.Original].ToString();
 
-            var frefs = projectConfigReportGroupReportRepx.Files.File.First(f => f.FileName.Equals(org_filename, StringComparison.InvariantCultureIgnoreCase));
+            var fref = projectConfigReportGroupReportRepx.Files.File.First(f => f.FileName.Equals(org_filename, StringComparison.InvariantCultureIgnoreCase));
             switch (e.Column.Ordinal)
             {
                 case 0:
-                    frefs.FileName = e.Row[0].ToString();
+                    fref.FileName = e.Row[0].ToString();
                     break;
                 case 1:
                     if (Convert.IsDBNull(e.Row[1]) || e.Row[1] == null)
                     {
-                        frefs.Comment = string.Empty;
+                        fref.Comment = string.Empty;
                     }
                     else
                     {
-                        frefs.Comment = e.Row[1].ToString();
+                        fref.Comment = e.Row[1].ToString();
                     }
                     break;
                 case 2:
                     if (Convert.IsDBNull(e.Row[2]) || e.Row[2] == null)
                     {
-                        frefs.LanguageSpecified = false;
+                        fref.LanguageSpecified = false;
                     }
                     else
                     {
-                        frefs.Language = (tLanguage)Enum.Parse(typeof(tLanguage), e.Row[2].ToString());
-                        frefs.LanguageSpecified = true;
+                        fref.Language = (tLanguage)Enum.Parse(typeof(tLanguage), e.Row[2].ToString());
+                        fref.LanguageSpecified = true;
                     }
                     break;
                 case 3:
-                    frefs.Enabled = Convert.ToBoolean(e.Row[3]);
+                    fref.Enabled = Convert.ToBoolean(e.Row[3]);
                     break;
             }
             uiReportGroup.SetDirty();
@@ -229,10 +229,10 @@ namespace SOLRALOR.Q7.ReportCreator
             {
                 throw new ArgumentException("dr does not belong to the recent ReportFileReferencesTable");
             }
-            var firef = GetFileReferenceByFileName((string)dr["FileName"]);
+            var fref = GetFileReferenceByFileName((string)dr["FileName"]);
 
-            projectConfigReportGroupReportRepx.Files.File = projectConfigReportGroupReportRepx.Files.File.Where(f => f != firef).ToArray();
-            System.IO.File.Delete(this.uiReportGroup.controller.GetPhysicalReportFilePath(firef));
+            projectConfigReportGroupReportRepx.Files.File = projectConfigReportGroupReportRepx.Files.File.Where(f => f != fref).ToArray();
+            System.IO.File.Delete(this.uiReportGroup.controller.GetPhysicalReportFilePath(fref));
             dr.Delete();
             uiReportGroup.SetDirty();
             lastReportFileReferencesTable.AcceptChanges();
@@ -248,7 +248,7 @@ namespace SOLRALOR.Q7.ReportCreator
             reportFileReferencesTable_ColumnChange_DontRecurse = true;
             try
             {
-                var firef = GetFileReferenceByFileName((string)dr["FileName"]);
+                var fref = GetFileReferenceByFileName((string)dr["FileName"]);
                 var lfrefs = projectConfigReportGroupReportRepx.Files.File.ToList();
 
                 var newRow = dr.Table.NewRow();
@@ -268,7 +268,7 @@ namespace SOLRALOR.Q7.ReportCreator
                     oldIndex++;
                 }
                 rows.InsertAt(newRow, oldIndex);
-                lfrefs.Insert(oldIndex, firef);
+                lfrefs.Insert(oldIndex, fref);
 
                 projectConfigReportGroupReportRepx.Files.File = lfrefs.ToArray();
             }

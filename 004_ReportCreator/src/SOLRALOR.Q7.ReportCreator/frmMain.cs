@@ -265,7 +265,7 @@ namespace SOLRALOR.Q7.ReportCreator
 					if (!frmConfirm.ConfirmSaveProject(controller, out respond))
 						return false;
 				}
-				bool bap = bypassAutoCompileAssembly;
+				bool savedBypassAutoCompileAssembly = bypassAutoCompileAssembly;
 				if (respond)
 					bypassAutoCompileAssembly = true;
 				try
@@ -274,7 +274,7 @@ namespace SOLRALOR.Q7.ReportCreator
 				}
 				finally
 				{
-					bypassAutoCompileAssembly = bap;
+					bypassAutoCompileAssembly = savedBypassAutoCompileAssembly;
 				}
 				controller.DirtyChanged -= DirtyChangedCallback;
 				controller.Dispose();
@@ -475,15 +475,15 @@ namespace SOLRALOR.Q7.ReportCreator
 				{
 					if (Properties.Settings.Default.AutoCompileAssembly && !bypassAutoCompileAssembly)
 					{
-						var fu = uc as ucAssemblySettingsGen;
-						UIAssemblyGen auc = null;
-						if (fu != null)
-							auc = fu.UIAssemblyBase as UIAssemblyGen;
-						var dpgUc = uc as ucDataProviderGen;
-						if (dpgUc != null)
-							auc = dpgUc.UIDataProviderGen.uiAssemblyBase as UIAssemblyGen;
-						if (auc != null && auc.AssemblyStatus != AssemblyStatus.Loaded)
-							CompileAssembly (auc, true);
+						var assemblySettings = uc as ucAssemblySettingsGen;
+						UIAssemblyGen assemblyToCompile = null;
+						if (assemblySettings != null)
+							assemblyToCompile = assemblySettings.UIAssemblyBase as UIAssemblyGen;
+						var dataProviderEditor = uc as ucDataProviderGen;
+						if (dataProviderEditor != null)
+							assemblyToCompile = dataProviderEditor.UIDataProviderGen.uiAssemblyBase as UIAssemblyGen;
+						if (assemblyToCompile != null && assemblyToCompile.AssemblyStatus != AssemblyStatus.Loaded)
+							CompileAssembly (assemblyToCompile, true);
 					}
 
 					if (value != null)
@@ -817,8 +817,8 @@ namespace SOLRALOR.Q7.ReportCreator
 
 		private void miCollapseOrExpandAll_Click(object sender, EventArgs e)
 		{
-			foreach (NavBarGroup nbr in navBarControl.Groups)
-				nbr.Expanded = sender == miExpandAll;
+			foreach (NavBarGroup nbg in navBarControl.Groups)
+				nbg.Expanded = sender == miExpandAll;
 		}
 
 		private void miCurrentLanguage_Click(object sender, EventArgs e)

@@ -28,11 +28,11 @@ namespace SOLRALOR.Q7.ReportCreator
                 if (focusedUIDataProviderParam != null)
                 {
                     DataRow dr = focusedUIDataProviderParam.AddParameterProposalConstant(value);
-                    int iGridViewRowHand = GetGridViewIndexByDataRow(gvParamProposalsConsts, dr);
-                    if (iGridViewRowHand >= 0)
+                    int rowHandle = GetGridViewIndexByDataRow(gvParamProposalsConsts, dr);
+                    if (rowHandle >= 0)
                     {
-                        ExpandGridViewDetail(gvParamProposalsConsts, iGridViewRowHand);
-                        gvParamProposalsConsts.FocusedRowHandle = iGridViewRowHand;
+                        ExpandGridViewDetail(gvParamProposalsConsts, rowHandle);
+                        gvParamProposalsConsts.FocusedRowHandle = rowHandle;
                     }
                     edParamProposalsConstsNewParamValue.EditValue = null;
                 }
@@ -86,10 +86,10 @@ namespace SOLRALOR.Q7.ReportCreator
                         }
                         else
                         {
-                            int iGridViewRowHand = GetGridViewIndexByDataRow(gvComputedProperties, dr);
-                            if (iGridViewRowHand >= 0)
+                            int rowHandle = GetGridViewIndexByDataRow(gvComputedProperties, dr);
+                            if (rowHandle >= 0)
                             {
-                                gvComputedProperties.FocusedRowHandle = iGridViewRowHand;
+                                gvComputedProperties.FocusedRowHandle = rowHandle;
                             }
                         }
                         edComputedPropertiesNewName.EditValue = null;
@@ -126,11 +126,11 @@ namespace SOLRALOR.Q7.ReportCreator
                     DataRow computedPropertiesDR = gvComputedProperties.GetDataRow(gvComputedProperties.FocusedRowHandle);
                     DataRow dr = focusedUIDataProviderClass.AddNewComputedPropertyTranslation(computedPropertiesDR, newValue);
                     UpdateTranslationValues();
-                    int iGridViewRowHand = GetGridViewIndexByDataRow(gvTranslationValues, dr);
-                    if (iGridViewRowHand >= 0)
+                    int rowHandle = GetGridViewIndexByDataRow(gvTranslationValues, dr);
+                    if (rowHandle >= 0)
                     {
-                        ExpandGridViewDetail(gvTranslationValues, iGridViewRowHand);
-                        gvTranslationValues.FocusedRowHandle = iGridViewRowHand;
+                        ExpandGridViewDetail(gvTranslationValues, rowHandle);
+                        gvTranslationValues.FocusedRowHandle = rowHandle;
                     }
                         edTranslationValuesNewValue.EditValue = null;
                 }
@@ -475,11 +475,11 @@ namespace SOLRALOR.Q7.ReportCreator
             if (!string.IsNullOrEmpty(newValue))
             {
                 DataRow dr = uiDataProviderGen.UIValueTranslations.AddNewParamValidationTranslation(newValue);
-                int iGridViewRowHand = GetGridViewIndexByDataRow(gvParamValidationTranslationValues, dr);
-                if (iGridViewRowHand >= 0)
+                int rowHandle = GetGridViewIndexByDataRow(gvParamValidationTranslationValues, dr);
+                if (rowHandle >= 0)
                 {
-                    ExpandGridViewDetail(gvParamValidationTranslationValues, iGridViewRowHand);
-                    gvParamValidationTranslationValues.FocusedRowHandle = iGridViewRowHand;
+                    ExpandGridViewDetail(gvParamValidationTranslationValues, rowHandle);
+                    gvParamValidationTranslationValues.FocusedRowHandle = rowHandle;
                 }
                 edParamValidationTranslValuesNewValue.EditValue = null;
             }

@@ -445,12 +445,12 @@ namespace SOLRALOR.Q7.ReportCreator {
 
 		private void ccbDependsOnParameters_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e) {
 			var param = focusedUIDataProviderParam;
-			var slave = param.UISQLCommand;
-			var items = slave.GetDependsOnParameters();
+			var sqlCommand = param.UISQLCommand;
+			var items = sqlCommand.GetDependsOnParameters();
 			foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in ccbDependsOnParameters.Properties.Items) {
 				items[(string)item.Value] = item.CheckState == CheckState.Checked;
 			}
-			slave.SetDependsOnParameters(items);
+			sqlCommand.SetDependsOnParameters(items);
 			if (ccbDependsOnParameters.Text == string.Empty) {
 				ccbDependsOnParameters.EditValue = null;
 			}

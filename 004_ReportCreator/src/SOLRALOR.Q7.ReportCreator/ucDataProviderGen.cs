@@ -192,11 +192,11 @@ namespace SOLRALOR.Q7.ReportCreator
             edParamSettingsDefaultDateTime.Properties.Mask.EditMask = "d";
          }
 
-         var psp_String = focusParam as UIDataProviderParameterString;
-         if (psp_String!=null)
+         var stringParameter = focusParam as UIDataProviderParameterString;
+         if (stringParameter!=null)
          {
-            edParamSettingsMaxInputLen.Value = psp_String.MaxInputLen;
-            cbxParamSettingsEmptyToNull.Checked = psp_String.TurnEmptyOrWhitespaceToNull;
+            edParamSettingsMaxInputLen.Value = stringParameter.MaxInputLen;
+            cbxParamSettingsEmptyToNull.Checked = stringParameter.TurnEmptyOrWhitespaceToNull;
          }
 
          if (focusParam != null)
@@ -267,15 +267,15 @@ namespace SOLRALOR.Q7.ReportCreator
       private void UpdateFocusedTreeNode()
       {
          this.currentPopupContainerEdit.EditValue = this.focusedUIDataProviderClass.Name;
-         int iIx = this.DataClass2ImageIndex(focusedUIDataProviderClass);
+         int imageIndex = this.DataClass2ImageIndex(focusedUIDataProviderClass);
          var focusedTreeNode = this.tlDataClasses.FocusedNode;
-         focusedTreeNode.ImageIndex = iIx;
+         focusedTreeNode.ImageIndex = imageIndex;
          foreach (GridBand band in this.gvDataProperties.Bands)
          {
             if (band.Tag == focusedUIDataProviderClass)
             {
                band.Caption = focusedUIDataProviderClass.Name;
-               band.ImageIndex = iIx;
+               band.ImageIndex = imageIndex;
                break;
             }
          }

@@ -98,9 +98,9 @@ namespace SOLRALOR.Q7.ReportCreator {
 
 				this.pnlCommand.Visible = true;
 
-				MapParentColumnToParameterTable mpcptpt = uidpdc.UISQLCommand.GetMapParentColumnToParameterTable();
-				if (mpcptpt != null) {
-					this.gcMapping.DataSource = mpcptpt;
+				MapParentColumnToParameterTable mappingTable = uidpdc.UISQLCommand.GetMapParentColumnToParameterTable();
+				if (mappingTable != null) {
+					this.gcMapping.DataSource = mappingTable;
 					this.groupControlMapping.Visible = true;
 					height = 400;
 				} else {

@@ -65,8 +65,8 @@ namespace SOLRALOR.Q7.ReportCreator
                     settings.Parent = tpSettings;
                 }
 
-                string providerInstanceParameters;
-				Project.AssemblyInformation assemblyInformation = uiGeneral.GetAssemblyInformationForReport(Project.GuidToString4Xml(uiReportBase.Id), out providerInstanceParameters);
+                string dataProviderId;
+				Project.AssemblyInformation assemblyInformation = uiGeneral.GetAssemblyInformationForReport(Project.GuidToString4Xml(uiReportBase.Id), out dataProviderId);
 				if (assemblyInformation == null)
 				{
 					throw new System.ApplicationException(uiGeneral.Messages.MsgCannotFindDataSource);
@@ -76,7 +76,7 @@ namespace SOLRALOR.Q7.ReportCreator
 					throw new System.ApplicationException(uiGeneral.Messages.MsgDataSourceIsNotLoaded);
 				}
 
-				providerBase = uiGeneral.CreateProviderBaseInstance(assemblyInformation, providerInstanceParameters);
+				providerBase = uiGeneral.CreateProviderBaseInstance(assemblyInformation, dataProviderId);
 				MainFormFunctions.ProviderBaseCreated(providerBase);
 				ReportWinformsBase.ucReportParameters ucReportParameters = new ReportWinformsBase.ucReportParameters(providerBase, (hint) => SetHint(hint, true), false) { Dock = DockStyle.Fill };
 				ucReportParameters.InitParameterControls();

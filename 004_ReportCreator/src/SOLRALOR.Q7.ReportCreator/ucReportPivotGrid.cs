@@ -91,7 +91,7 @@ namespace SOLRALOR.Q7.ReportCreator
                 ucSettings.Parent = tpSettings;
                 
                 // get the provider instance of the data source assigned to this report
-                Project.AssemblyInformation assemblyInfo = uiGeneral.GetAssemblyInformationForReport(Project.GuidToString4Xml(uiReportBase.Id), out string dataSourceName);
+                Project.AssemblyInformation assemblyInfo = uiGeneral.GetAssemblyInformationForReport(Project.GuidToString4Xml(uiReportBase.Id), out string dataProviderId);
                 if (assemblyInfo == null)
                 {
                     throw new ApplicationException(uiGeneral.Messages.MsgCannotFindDataSource);
@@ -100,7 +100,7 @@ namespace SOLRALOR.Q7.ReportCreator
                 {
                     throw new ApplicationException(uiGeneral.Messages.MsgDataSourceIsNotLoaded);
                 }
-                providerBase = uiGeneral.CreateProviderBaseInstance(assemblyInfo, dataSourceName);
+                providerBase = uiGeneral.CreateProviderBaseInstance(assemblyInfo, dataProviderId);
                 base.MainFormFunctions.ProviderBaseCreated(providerBase);
 
                 // provide the providers parameter controls

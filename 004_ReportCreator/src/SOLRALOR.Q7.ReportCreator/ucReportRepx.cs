@@ -59,18 +59,18 @@ namespace SOLRALOR.Q7.ReportCreator
                 ucReportSettings.Dock = DockStyle.Fill;
                 ucReportSettings.Parent = tpSettings;
 
-                Project.AssemblyInformation assInfo;
-                string reportArgument;
-                assInfo = uiGeneral.GetAssemblyInformationForReport(Project.GuidToString4Xml(this.uiReportBase.Id), out reportArgument);
-                if (assInfo == null)
+                Project.AssemblyInformation assemblyInformation;
+                string dataProviderId;
+                assemblyInformation = uiGeneral.GetAssemblyInformationForReport(Project.GuidToString4Xml(this.uiReportBase.Id), out dataProviderId);
+                if (assemblyInformation == null)
                 {
                     throw new ApplicationException(uiGeneral.Messages.MsgCannotFindDataSource);
                 }
-                if (!assInfo.IsLoaded)
+                if (!assemblyInformation.IsLoaded)
                 {
                     throw new ApplicationException(uiGeneral.Messages.MsgDataSourceIsNotLoaded);
                 }
-                this.providerBase = uiGeneral.CreateProviderBaseInstance(assInfo, reportArgument);
+                this.providerBase = uiGeneral.CreateProviderBaseInstance(assemblyInformation, dataProviderId);
                 this.MainFormFunctions.ProviderBaseCreated(this.providerBase);
 
                 var ucReportParameters = new ucReportParameters(
