@@ -73,10 +73,7 @@ namespace SOLRALOR.Q7.ReportCreator
         }
         internal string GetConnectionStringValue(out ProjectConfigConnectionString projectConfigConnectionString)
         {
-            ProjectController controller = this.controller;
-            UIConnectionStringReference csr = this.UIConnectionStringReferences.First();
-
-            return controller.ProjectConfig.GetConnectionStringValue(csr.ConnectionStringName,
+            return controller.ProjectConfig.GetConnectionStringValue(this.UIConnectionStringReferences.First().ConnectionStringName,
                 out projectConfigConnectionString);
         }
         internal string DetermineParameterDbPrefix()

@@ -312,8 +312,8 @@ namespace SOLRALOR.Q7.ReportCreator
                     case ParameterProposalMode.SQL:
                         tParameterBaseProposalsSQL t = (tParameterBaseProposalsSQL)tParameterBase.Proposals.Item;
                         hasDefinitions =
-                            !string.IsNullOrWhiteSpace(((tSQLCommand)t.Command).Value) &&
-                            ((tSQLCommand)t.Command).Value != uiAssemblyGen.controller.messages.MsgParameterProposalSQLComment;
+                            !string.IsNullOrWhiteSpace(t.Command.Value) &&
+                            t.Command.Value != uiAssemblyGen.controller.messages.MsgParameterProposalSQLComment;
                         break;
                 }
                 if (hasDefinitions)
@@ -347,7 +347,7 @@ namespace SOLRALOR.Q7.ReportCreator
                             }
                             tParameterBaseProposalsSQL ppsql = new tParameterBaseProposalsSQL();
                             ppsql.AvoidNullReferences();
-                            ((tSQLCommand)ppsql.Command).Value = uiAssemblyGen.controller.messages.MsgParameterProposalSQLComment;
+                            ppsql.Command.Value = uiAssemblyGen.controller.messages.MsgParameterProposalSQLComment;
                             UISQLCommand = new UItSQLCommand(this, ppsql.Command);
                             this.tParameterBase.Proposals.Item = ppsql;
                             break;

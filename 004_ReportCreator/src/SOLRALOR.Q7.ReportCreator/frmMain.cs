@@ -895,7 +895,7 @@ namespace SOLRALOR.Q7.ReportCreator
 		{
 			var dataProviderGen = (UIDataProviderGen) ((ToolStripItem) sender).Tag;
 			var uag = (UIAssemblyGen) dataProviderGen.uiAssemblyBase;
-			if (uag.IsInUse ((UIDataProviderBase) dataProviderGen))
+			if (uag.IsInUse (dataProviderGen))
 				throw new InvalidOperationException (messages.MsgCannotDeleteProviderClassInUse);
 			if (frmImportantWarning.Show (messages.MsgConfirmDeleteProviderClass (dataProviderGen.Comment), messages.WordYes, null))
 			{

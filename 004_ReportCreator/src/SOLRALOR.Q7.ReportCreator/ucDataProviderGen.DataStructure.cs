@@ -280,8 +280,7 @@ namespace SOLRALOR.Q7.ReportCreator
         {
             if (focusedUIDataProviderClassWithSql.UISQLCommand.RetrieveColumnSchemaInfo())
             {
-                PropertyMappingTable propertyMappingTable = focusedUIDataProviderClassWithSql.GetPropertyMappingTable();
-                gcDataProperties.DataSource = propertyMappingTable;
+                gcDataProperties.DataSource = focusedUIDataProviderClassWithSql.GetPropertyMappingTable();
             }
         }
 
@@ -302,7 +301,7 @@ namespace SOLRALOR.Q7.ReportCreator
 
         private void gvDataProperties_CustomDrawBandHeader(object sender, BandHeaderCustomDrawEventArgs e)
         {
-            if ((focusedUIDataProviderClass != null) && (e.Band != null) && (e.Band.Tag == (object)focusedUIDataProviderClass))
+            if ((focusedUIDataProviderClass != null) && (e.Band != null) && (e.Band.Tag == focusedUIDataProviderClass))
             {
                 e.Appearance.ForeColor = System.Drawing.Color.Blue;
                 e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, FontStyle.Bold);
