@@ -278,15 +278,15 @@ namespace SOLRALOR.Q7.Base
                 }
 
                 XElement xeProposalsCommand = xe.XPathSelectElement("./Proposals/SQL/Command");
-                CommandData proposals_commad;
+                CommandData proposals_command;
                 if (xeProposalsCommand != null)
                 {
-                    proposals_commad = new CommandData(xeProposalsCommand);
+                    proposals_command = new CommandData(xeProposalsCommand);
 
                     bool inserted_all = false;
                     for (int i = parametersSortedByDependencies.Count - 1; i >= 0; i--)
                     {
-                        if (proposals_commad.IsDependentOn(parametersSortedByDependencies[i]))
+                        if (proposals_command.IsDependentOn(parametersSortedByDependencies[i]))
                         {
                             parametersSortedByDependencies.Insert(i + 1, param);
                             inserted_all = true;
@@ -300,20 +300,20 @@ namespace SOLRALOR.Q7.Base
                 }
                 else
                 {
-                    proposals_commad = null;
+                    proposals_command = null;
                     parametersSortedByDependencies.Insert(0, param);
                 }
-                parametersAndProposalCommands.Add(param, proposals_commad);
+                parametersAndProposalCommands.Add(param, proposals_command);
             }
         }
 
         private void CreateParameterValidationObject()
         {
-            XElement xeValdiationCommand = XmlConfig.XPathSelectElement("//DataProvider/ParameterValidation/ValidationCommand");
-            if (xeValdiationCommand != null && !string.IsNullOrWhiteSpace(xeValdiationCommand.Value))
+            XElement xeValidationCommand = XmlConfig.XPathSelectElement("//DataProvider/ParameterValidation/ValidationCommand");
+            if (xeValidationCommand != null && !string.IsNullOrWhiteSpace(xeValidationCommand.Value))
             {
                 parameterValidation = new ParameterValidation();
-                parameterValidation.ValidationCommand = new CommandData(xeValdiationCommand);
+                parameterValidation.ValidationCommand = new CommandData(xeValidationCommand);
 
                 XElement xeValueTranslations = XmlConfig.XPathSelectElement("//DataProvider/ParameterValidation/ValueTranslations");
                 if (xeValueTranslations != null)
@@ -765,10 +765,10 @@ namespace SOLRALOR.Q7.Base
                 foreach (MapParentColumnToParameter mpctp in dcd.MapParentColumnToParameters)
                 {
                     ParameterFromActualValue pfac = new ParameterFromActualValue(mpctp.ParameterName, masterRdr.GetValue(mpctp.ColumnNumber), masterRdr.GetFieldType(mpctp.ColumnNumber), true);
-                    ParameterBase is_old = use_params.FirstOrDefault(p => p.Name.Equals(pfac.Name, StringComparison.InvariantCultureIgnoreCase));
-                    if (is_old != null)
+                    ParameterBase existing = use_params.FirstOrDefault(p => p.Name.Equals(pfac.Name, StringComparison.InvariantCultureIgnoreCase));
+                    if (existing != null)
                     {
-                        use_params.Remove(is_old);
+                        use_params.Remove(existing);
                     }
                     use_params.Add(pfac);
                 }
@@ -1213,22 +1213,22 @@ namespace SOLRALOR.Q7.Base
             {
                 throw new ArgumentException("The parameter does not define a proposal SQL command");
             }
-            HashSet<string> n = new HashSet<string>(cmd_data.DependsOnParameters);
+            HashSet<string> dependencyNames = new HashSet<string>(cmd_data.DependsOnParameters);
             for (int i = parametersSortedByDependencies.IndexOf(pb) - 1; i >= 0; i--)
             {
                 ParameterBase pb2 = parametersSortedByDependencies[i];
                 CommandData c = parametersAndProposalCommands.GetValueByKey(pb2);
-                if (c != null && n.Contains(pb2.Name))
+                if (c != null && dependencyNames.Contains(pb2.Name))
                 {
                     foreach (string deps_name in c.DependsOnParameters)
                     {
-                        n.Add(deps_name);
+                        dependencyNames.Add(deps_name);
                     }
                 }
             }
             foreach (ParameterBase pb2 in parametersAndProposalCommands.Keys)
             {
-                pb2.Hidden = !n.Contains(pb2.Name);
+                pb2.Hidden = !dependencyNames.Contains(pb2.Name);
             }
             parameters = null;
             return cmd_data;

@@ -298,9 +298,9 @@ namespace SOLRALOR.Q7.Base
         public static string ResolveConditionals(string sql, bool forTestCommand, ParameterBase[] parameters, string escapeSequence = "$")
         {
             // Construct parameter lookup dictionary
-            var param = parameters.Cast<object>().ToDictionary(p => ((ParameterBase)p).Name.ToLowerInvariant());
+            var parameterLookup = parameters.Cast<object>().ToDictionary(p => ((ParameterBase)p).Name.ToLowerInvariant());
 
-            return ResolveConditionals(sql, forTestCommand, param, true, escapeSequence);
+            return ResolveConditionals(sql, forTestCommand, parameterLookup, true, escapeSequence);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace SOLRALOR.Q7 {
         this.projectBaseDirectory = projectBaseDirectory;
         this.dataProvidersSubfolderName = dataProvidersSubfolderName;
         if (allowGenerations)
-          currentFolderGeneration = nextfolderGeneration++;
+          currentFolderGeneration = nextFolderGeneration++;
       }
 
       public Assembly AssemblyLoaded { get; private set; }
@@ -111,7 +111,7 @@ namespace SOLRALOR.Q7 {
         providerBaseSubTypesById = null;
         LoadMessage = null;
         var oldGeneration = currentFolderGeneration;
-        currentFolderGeneration = nextfolderGeneration++;
+        currentFolderGeneration = nextFolderGeneration++;
         try {
           EnsureAssemblyDirectoryExists();
         } catch {
@@ -127,7 +127,7 @@ namespace SOLRALOR.Q7 {
 
       private string dataProvidersSubfolderName;
       private int currentFolderGeneration;
-      private static int nextfolderGeneration = 1;
+      private static int nextFolderGeneration = 1;
       private Dictionary<string, Type> providerBaseSubTypesById;
     }
 
@@ -483,16 +483,16 @@ namespace SOLRALOR.Q7 {
     public SOLRALOR.Q7.Base.ProviderBase CreateProviderBaseInstance(AssemblyInformation assemblyInformation, string dataProviderId, CultureInfo formatProvider) {
       if (assemblyInformation == null) throw new ArgumentNullException(nameof(assemblyInformation));
       if (!assemblyInformation.IsLoaded) throw new ApplicationException("Cannot create ProviderBase instance when assembly is not loaded");
-      var pprov_dprov = ProjectConfig.DataProviders
+      var assemblyAndProvider = ProjectConfig.DataProviders
         .SelectMany(p => p.DataProvider, (p, dp) => new { p, dp }) // we need both parent p and child dp
         .Where(a => a.dp.Id.Equals(dataProviderId))
-        .Select(a => new { provasm = a.p, prov = a.dp })
+        .Select(a => new { assembly = a.p, provider = a.dp })
         .Single();
 
       ProjectConfigConnectionString pccs_dummy;
-      string[] connectionStrings = pprov_dprov.provasm.ConnectionStringReferences.Select(csr => ProjectConfig.GetConnectionStringValue(csr.ConnectionStringName, out pccs_dummy)).ToArray();
-      var ty = assemblyInformation.GetProviderBaseSubTypeById(pprov_dprov.prov.Id);
-      var args = new object[] { connectionStrings, pprov_dprov.prov.GetExtraSettingsDictionary(), formatProvider, ProjectConfig.GetTwoLetterISOLanguageNames() };
+      string[] connectionStrings = assemblyAndProvider.assembly.ConnectionStringReferences.Select(csr => ProjectConfig.GetConnectionStringValue(csr.ConnectionStringName, out pccs_dummy)).ToArray();
+      var ty = assemblyInformation.GetProviderBaseSubTypeById(assemblyAndProvider.provider.Id);
+      var args = new object[] { connectionStrings, assemblyAndProvider.provider.GetExtraSettingsDictionary(), formatProvider, ProjectConfig.GetTwoLetterISOLanguageNames() };
       return (ProviderBase)Activator.CreateInstance(ty, args);
     }
 

@@ -275,14 +275,14 @@ namespace SOLRALOR.Messages
             }
 
             // retrieve name to type map
-            Dictionary<string, Language_ISO639_1> mapNameToLaugage = GetCodeToLanguageDictionay();
+            Dictionary<string, Language_ISO639_1> mapNameToLanguage = GetCodeToLanguageDictionay();
 
             // set default language if available
             XmlAttribute attrib = (XmlAttribute)nd.Attributes["DefaultLanguage"];
 
             if (attrib != null)
             {
-                DefaultLanguage = mapNameToLaugage[attrib.Value];
+                DefaultLanguage = mapNameToLanguage[attrib.Value];
             }
 
             // set fallback language stack if available
@@ -294,7 +294,7 @@ namespace SOLRALOR.Messages
 
                 for (int i = 0; i < nodes.Count; i++)
                 {
-                    fallbacks[i] = mapNameToLaugage[nodes[i].Attributes["Language"].Value];
+                    fallbacks[i] = mapNameToLanguage[nodes[i].Attributes["Language"].Value];
                 }
                 FallbackLanguages = fallbacks;
             }
@@ -325,7 +325,7 @@ namespace SOLRALOR.Messages
                 // import message texts
                 foreach (XmlNode textnode in msgnode.SelectNodes("./msg:Text", nsMgr))
                 {
-                    Language_ISO639_1 lang = mapNameToLaugage[textnode.Attributes["Language"].Value];
+                    Language_ISO639_1 lang = mapNameToLanguage[textnode.Attributes["Language"].Value];
 
                     msg[lang] = textnode.Attributes["Text"].Value;
                 }

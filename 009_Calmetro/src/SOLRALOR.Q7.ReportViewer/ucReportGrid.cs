@@ -29,16 +29,16 @@ namespace SOLRALOR.Q7.ReportViewer
 		/// </summary>
 		private void MainFormFunctions_UserControlClosing(object sender, UserControlClosingEventArgs e)
 		{
-			ucReportGrids pivotGridUserControl;
+			ucReportGrids reportGrids;
 
 			if (e.ucBase == this)
 			{
 				foreach (Control ctrl in tpData.Controls)
 				{
-					pivotGridUserControl = ctrl as ucReportGrids;
-					if (pivotGridUserControl != null)
+					reportGrids = ctrl as ucReportGrids;
+					if (reportGrids != null)
 					{
-						pivotGridUserControl.PrepareForClose();
+						reportGrids.PrepareForClose();
 					}
 				}
 				MainFormFunctions.UserControlClosing -= this.MainFormFunctions_UserControlClosing;

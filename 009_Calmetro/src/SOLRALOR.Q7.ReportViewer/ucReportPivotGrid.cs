@@ -69,12 +69,12 @@ namespace SOLRALOR.Q7.ReportViewer
 			{
 				Project.AssemblyInformation assemblyInformation = uiGeneral.GetAssemblyInformationForReport(
 				   Project.GuidToString4Xml(uiReportBase.Id), 
-				   out string dataProviderTypeName					
+				   out string dataProviderId					
 				);
 				if (assemblyInformation == null) throw new ApplicationException(uiGeneral.Messages.MsgCannotFindDataSource);
 				if (!assemblyInformation.IsLoaded) throw new ApplicationException(uiGeneral.Messages.MsgDataSourceIsNotLoaded);
 
-				providerBase = uiGeneral.CreateProviderBaseInstance(assemblyInformation, dataProviderTypeName);
+				providerBase = uiGeneral.CreateProviderBaseInstance(assemblyInformation, dataProviderId);
 
 				// assign queryDataStatusChanged delegate ref to MainFormFunctions
 				base.MainFormFunctions.ProviderBaseCreated(providerBase);

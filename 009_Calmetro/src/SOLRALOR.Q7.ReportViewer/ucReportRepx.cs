@@ -83,14 +83,14 @@ namespace SOLRALOR.Q7.ReportViewer
 
       try
       {
-        String providerBaseName;
-        Project.AssemblyInformation ai = uiGeneral.GetAssemblyInformationForReport(Project.GuidToString4Xml(uiReportBase.Id), out providerBaseName);
+        String dataProviderId;
+        Project.AssemblyInformation ai = uiGeneral.GetAssemblyInformationForReport(Project.GuidToString4Xml(uiReportBase.Id), out dataProviderId);
         if (ai == null)
           throw new ApplicationException(uiGeneral.Messages.MsgCannotFindDataSource);
         if (!ai.IsLoaded)
           throw new ApplicationException(uiGeneral.Messages.MsgDataSourceIsNotLoaded);
 
-        providerBase = uiGeneral.CreateProviderBaseInstance(ai, providerBaseName);
+        providerBase = uiGeneral.CreateProviderBaseInstance(ai, dataProviderId);
 
         MainFormFunctions.ProviderBaseCreated(providerBase);
 
@@ -149,7 +149,7 @@ namespace SOLRALOR.Q7.ReportViewer
       }
     }
 
-    private void btnShowReport_Click(object sender, EventArgs e)
+    private void btnShowLayoutReport_Click(object sender, EventArgs e)
     {
       SetHint(null); // remove possible current hint
 
@@ -388,7 +388,7 @@ namespace SOLRALOR.Q7.ReportViewer
       resources.ApplyResources(this.btnShowLayoutReport, "btnShowLayoutReport");
       this.btnShowLayoutReport.Image = ((System.Drawing.Image)(resources.GetObject("btnShowLayoutReport.Image")));
       this.btnShowLayoutReport.Name = "btnShowLayoutReport";
-      this.btnShowLayoutReport.Click += new System.EventHandler(this.btnShowReport_Click);
+      this.btnShowLayoutReport.Click += new System.EventHandler(this.btnShowLayoutReport_Click);
       // 
       // tpLayoutReport
       // 

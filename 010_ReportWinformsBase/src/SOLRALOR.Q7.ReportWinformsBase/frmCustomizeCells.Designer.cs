@@ -70,7 +70,7 @@ namespace SOLRALOR.Q7.ReportWinformsBase
             this.cbSelectedColumn.Properties.DropDownRows = 15;
             this.cbSelectedColumn.Properties.PopupSizeable = true;
             this.cbSelectedColumn.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.cbSelectedColumn.SelectedIndexChanged += new System.EventHandler(this.cbSelectCell_SelectedIndexChanged);
+            this.cbSelectedColumn.SelectedIndexChanged += new System.EventHandler(this.cbSelectedColumn_SelectedIndexChanged);
             // 
             // lblFormatType
             // 

@@ -50,7 +50,7 @@ namespace SOLRALOR.Q7.ReportWinformsBase
             return null;
         }
 
-        private void cbSelectCell_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbSelectedColumn_SelectedIndexChanged(object sender, EventArgs e)
         {
             GridColumn column = cbSelectedColumn.SelectedItem as GridColumn;
             if (column != null)

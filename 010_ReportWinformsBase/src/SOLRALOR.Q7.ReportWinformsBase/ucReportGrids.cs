@@ -139,9 +139,9 @@ namespace SOLRALOR.Q7.ReportWinformsBase
         return (ReportingBase.DataClassInfos.SubDataClassInfo)gv.GridControl.Tag;
       else
       {
-        var gnsa = gv.LevelName.Split('|');
-        var level = int.Parse(gnsa[0]);
-        return dataClassInfos.GetSubDataClassInfos(level).Single(ci => ci.PropertyInfo.Name == gnsa[1]);
+        var levelAndName = gv.LevelName.Split('|');
+        var level = int.Parse(levelAndName[0]);
+        return dataClassInfos.GetSubDataClassInfos(level).Single(ci => ci.PropertyInfo.Name == levelAndName[1]);
       }
     }
 
@@ -396,8 +396,8 @@ namespace SOLRALOR.Q7.ReportWinformsBase
           var tp = FindParentXtraTabPage(gridView.GridControl);
           if (tp != null)
           {
-            var dcie = tp.Tag as ReportingBase.DataClassInfos.SubDataClassInfo;
-            if (dcie != null && tp.Text != dcie.PropertyInfo.Name)
+            var subDataClassInfo = tp.Tag as ReportingBase.DataClassInfos.SubDataClassInfo;
+            if (subDataClassInfo != null && tp.Text != subDataClassInfo.PropertyInfo.Name)
               customised_caption = tp.Text;
           }
         }

@@ -124,17 +124,17 @@ namespace SOLRALOR.Q7.ReportWinformsBase
                     }
                     if (this.layoutRepositoryRead != null)
                     {
-                        string stateHint, text, chartLocation;
-                        using (Stream pivotGridLayout = this.layoutRepositoryRead.GetLayoutByKey(pivotGrid.Name, PIVOTGRIDLAYOUT_USAGEHINT, out stateHint, out text, out chartLocation))
+                        string language, title, chartLocation;
+                        using (Stream pivotGridLayout = this.layoutRepositoryRead.GetLayoutByKey(pivotGrid.Name, PIVOTGRIDLAYOUT_USAGEHINT, out language, out title, out chartLocation))
                         {
                             if (pivotGridLayout != null)
                             {
                                 try
                                 {
                                     pivotGrid.RestoreLayoutFromStream(pivotGridLayout, this.optionsLayoutGrid);
-                                    if (!string.IsNullOrEmpty(text))
+                                    if (!string.IsNullOrEmpty(title))
                                     {
-                                        xtraTabPage.Text = text;
+                                        xtraTabPage.Text = title;
                                     }
                                     ChartLocation newChartLocation;
                                     if (!string.IsNullOrEmpty(chartLocation) && Enum.TryParse<ChartLocation>(chartLocation, out newChartLocation))
@@ -149,9 +149,9 @@ namespace SOLRALOR.Q7.ReportWinformsBase
                                 {
                                     if (this.layoutRepository != null)
                                     {
-                                        if (MessageBox.Show(messages.MsgErrorApplyingLayoutConfiguration(pivotGrid.Name, (string.IsNullOrEmpty(stateHint) ? messages.WordNeutral : stateHint), PIVOTGRIDLAYOUT_USAGEHINT, exception.GetType().Name), messages.WordError, MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                                        if (MessageBox.Show(messages.MsgErrorApplyingLayoutConfiguration(pivotGrid.Name, (string.IsNullOrEmpty(language) ? messages.WordNeutral : language), PIVOTGRIDLAYOUT_USAGEHINT, exception.GetType().Name), messages.WordError, MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                                         {
-                                            this.layoutRepository.SetLayoutByKey(pivotGrid.Name, PIVOTGRIDLAYOUT_USAGEHINT, stateHint, null, null, null);
+                                            this.layoutRepository.SetLayoutByKey(pivotGrid.Name, PIVOTGRIDLAYOUT_USAGEHINT, language, null, null, null);
                                         }
                                     }
                                 }
@@ -159,7 +159,7 @@ namespace SOLRALOR.Q7.ReportWinformsBase
                         }
                         if (pivotGrid.Chart != null)
                         {
-                            using (Stream chartLayout = this.layoutRepositoryRead.GetLayoutByKey(pivotGrid.Name, CHARTLAYOUT_USAGEHINT, out stateHint, out text, out chartLocation))
+                            using (Stream chartLayout = this.layoutRepositoryRead.GetLayoutByKey(pivotGrid.Name, CHARTLAYOUT_USAGEHINT, out language, out title, out chartLocation))
                             {
                                 if (chartLayout != null)
                                 {
@@ -179,9 +179,9 @@ namespace SOLRALOR.Q7.ReportWinformsBase
                                     {
                                         if (this.layoutRepository != null)
                                         {
-                                            if (MessageBox.Show(messages.MsgErrorApplyingLayoutConfiguration(pivotGrid.Name, (string.IsNullOrEmpty(stateHint) ? messages.WordNeutral : stateHint), CHARTLAYOUT_USAGEHINT, exception.GetType().Name), messages.WordError, MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                                            if (MessageBox.Show(messages.MsgErrorApplyingLayoutConfiguration(pivotGrid.Name, (string.IsNullOrEmpty(language) ? messages.WordNeutral : language), CHARTLAYOUT_USAGEHINT, exception.GetType().Name), messages.WordError, MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                                             {
-                                                this.layoutRepository.SetLayoutByKey(pivotGrid.Name, CHARTLAYOUT_USAGEHINT, stateHint, null, null, null);
+                                                this.layoutRepository.SetLayoutByKey(pivotGrid.Name, CHARTLAYOUT_USAGEHINT, language, null, null, null);
                                             }
                                         }
                                     }
