@@ -271,7 +271,7 @@ namespace SOLRALOR.Q7.Base
                         DualListBase proposal_values = param.CreateValueProposalsList();
                         foreach (XElement xeProposal in xeConstantProposals.Elements("Proposal"))
                         {
-                            proposal_values.AddObjects(GetMatchingLanguageText(xeProposal.XPathSelectElements("./DisplayNames/DisplayName")) ?? "?", param.ConvertToValueObject((string)xeProposal.Attribute("ParamValue").Value, CultureInfo.InvariantCulture));
+                            proposal_values.AddObjects(GetMatchingLanguageText(xeProposal.XPathSelectElements("./DisplayNames/DisplayName")) ?? "?", param.ConvertToValueObject(xeProposal.Attribute("ParamValue").Value, CultureInfo.InvariantCulture));
                         }
                         param.UpdateValueProposalsList(proposal_values);
                     }
@@ -348,7 +348,7 @@ namespace SOLRALOR.Q7.Base
             if (xeTransSettings != null)
             {
                 useExplicitTransactions = GetBoolFromAttribute(xeTransSettings.Attribute("UseExplicitTransactions"));
-                transactionIsolationLevel = (System.Transactions.IsolationLevel)Enum.Parse(typeof(System.Transactions.IsolationLevel), (string)xeTransSettings.Attribute("IsolationLevel").Value, true);
+                transactionIsolationLevel = (System.Transactions.IsolationLevel)Enum.Parse(typeof(System.Transactions.IsolationLevel), xeTransSettings.Attribute("IsolationLevel").Value, true);
                 transactionTimeoutSeconds = Math.Max(int.Parse(xeTransSettings.Attribute("TimeoutSeconds").Value, CultureInfo.InvariantCulture), 0);
             }
         }

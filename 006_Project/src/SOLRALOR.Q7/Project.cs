@@ -74,8 +74,7 @@ namespace SOLRALOR.Q7 {
       public bool TryLoad() {
         LoadMessage = null;
         try {
-          var asm = Assembly.Load(File.ReadAllBytes(AssemblyPath));
-          SetAssembly(asm);
+          SetAssembly(Assembly.Load(File.ReadAllBytes(AssemblyPath)));
         } catch (Exception ex) {
           AssemblyLoaded = null;
           providerBaseSubTypesById = null;

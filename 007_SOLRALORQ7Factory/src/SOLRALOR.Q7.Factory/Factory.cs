@@ -638,9 +638,7 @@ namespace SOLRALOR.Q7.Factory {
                     compilerParameters.ReferencedAssemblies.Add(refAsm.Include);
                 }
 
-                var ret = cSharp.CompileAssemblyFromFile(compilerParameters, sourceFilePaths.ToArray());
-
-                return ret;
+                return cSharp.CompileAssemblyFromFile(compilerParameters, sourceFilePaths.ToArray());
             }
             finally {
                 // remove temp files.

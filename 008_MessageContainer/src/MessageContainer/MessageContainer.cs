@@ -278,7 +278,7 @@ namespace SOLRALOR.Messages
             Dictionary<string, Language_ISO639_1> mapNameToLanguage = GetCodeToLanguageDictionay();
 
             // set default language if available
-            XmlAttribute attrib = (XmlAttribute)nd.Attributes["DefaultLanguage"];
+            XmlAttribute attrib = nd.Attributes["DefaultLanguage"];
 
             if (attrib != null)
             {
@@ -315,7 +315,7 @@ namespace SOLRALOR.Messages
                 }
 
                 // assign comment if available
-                attrib = (XmlAttribute)msgnode.Attributes["Comment"];
+                attrib = msgnode.Attributes["Comment"];
 
                 if (attrib != null)
                 {

@@ -293,7 +293,6 @@ namespace SOLRALOR.Q7.ReportViewer
         {
             this.uiReportGroup = uiReportGroup;
             this.reportBase = reportBase;
-            ProjectController controller = this.uiReportGroup.controller;
         }
         public Guid Id
         {

@@ -196,7 +196,7 @@ namespace SOLRALOR.Q7.ReportViewer
 				Control ucReportGrids = new ucReportGrids(
 					providedData,
 					providerBase.RefreshReportDataSupported ? refreshActionDel : null,
-					(ILayoutRepositoryRead)uiReportBase); // hard cast, Layouts must be present in case of grids
+					uiReportBase);
 
 				ucReportGrids.Parent = this.tpData;
 				ucReportGrids.Dock = DockStyle.Fill;

@@ -92,14 +92,12 @@ namespace SOLRALOR.Q7.ReportWinformsBase
           Dock = System.Windows.Forms.DockStyle.Fill,
           Tag = subDataClassInfo
         };
-        RepositoryItemCollection repositoryItemCollection1 = gridControl.RepositoryItems;
         RepositoryItemPictureEdit repositoryItemReportPictureEdit = new RepositoryItemPictureEdit();
         repositoryItemReportPictureEdit.Name = "RepositoryItemPictureEdit";
-        repositoryItemCollection1.Add(repositoryItemReportPictureEdit);
-        RepositoryItemCollection repositoryItemCollection2 = gridControl.RepositoryItems;
+        gridControl.RepositoryItems.Add(repositoryItemReportPictureEdit);
         RepositoryItemMemoExEdit repositoryItemMemoExEdit = new RepositoryItemMemoExEdit();
         repositoryItemMemoExEdit.Name = "RepositoryItemMemoExEdit";
-        repositoryItemCollection2.Add(repositoryItemMemoExEdit);
+        gridControl.RepositoryItems.Add(repositoryItemMemoExEdit);
 
         gridControls.Add(gridControl);
 

@@ -544,9 +544,8 @@ namespace SOLRALOR.Q7.ReportWinformsBase
             if ((miPivotGrid = sender as DXMenuItem) != null)
             {
                 Tuple<PivotGridControlEx, PrintingSystemCommand> senderTag = miPivotGrid.Tag as Tuple<PivotGridControlEx, PrintingSystemCommand>;
-                PivotGridControlEx pivotGridEx = senderTag?.Item1;
-                PivotGridControlEx pivotGrid = pivotGridEx;
-                if (pivotGridEx != null)
+                PivotGridControlEx pivotGrid = senderTag?.Item1;
+                if (pivotGrid != null)
                 {
                     PrintingSystem printingSystem = new PrintingSystem(components);
 
