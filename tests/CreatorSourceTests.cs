@@ -194,6 +194,9 @@ public class CreatorSourceTests
             Assert.Null(Page(main));
             Assert.Equal(new[] { "Stock" }, project.ProjectConfig.DataProviders.Select(d => d.InternalName));
             Assert.Equal(new[] { "Stock", "Settings", "Sales" }, NavCaptions(main).Skip(4).Take(3));
+            // an import that cannot copy its file leaves the project as it was, so it still saves
+            Assert.ThrowsAny<Exception>(() => UI(project, "AssemblyCustAddNew", "Custom", System.IO.Path.Combine(Temp, "missing.dll"), null));
+            Assert.Equal(new[] { "Stock" }, project.ProjectConfig.DataProviders.Select(d => d.InternalName));
         });
     }
 }

@@ -525,11 +525,11 @@ namespace SOLRALOR.Q7.ReportCreator
 				Comment = comment
 			};
 			projectConfigDataProviderAssembly.AvoidNullReferences();
-			this.ProjectConfig.DataProviders = ProjectConfig.DataProviders.Concat(new[] { projectConfigDataProviderAssembly }).ToArray();
 
 			var assemblyInformation = new AssemblyInformation(projectConfigDataProviderAssembly, TempProjectDirectory, "DataProviders", true);
 			assemblyInformation.EnsureAssemblyDirectoryExists();
 			File.Copy(importAssemblyPath, assemblyInformation.AssemblyPath);
+			this.ProjectConfig.DataProviders = ProjectConfig.DataProviders.Concat(new[] { projectConfigDataProviderAssembly }).ToArray();
 			this.assemblyInfo.Add(projectConfigDataProviderAssembly, assemblyInformation);
 
 			var uiAssemblyCust = new UIAssemblyCust(this, projectConfigDataProviderAssembly);
